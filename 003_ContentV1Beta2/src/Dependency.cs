@@ -1,0 +1,7 @@
+namespace Content.V1Beta2
+{
+    public partial class Dependency
+    {
+
+    }
+}

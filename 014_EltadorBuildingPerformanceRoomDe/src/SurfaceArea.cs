@@ -1,0 +1,16 @@
+namespace Eltador.BuildingPerformance.RoomDetection;
+
+public readonly record struct SurfaceArea(double Total, double External)
+{
+	public static SurfaceArea Empty { get; } = default;
+	/// <summary>
+	/// Internal area is whatever part of the total is not external.
+	/// </summary>
+	public double Internal => Total - External;
+
+	public static SurfaceArea operator +(SurfaceArea a, SurfaceArea b) => new(a.Total + b.Total, a.External + b.External);
+	/// <summary>
+	/// Subtraction adds both fields here, so it gives the same result as addition.
+	/// </summary>
+	public static SurfaceArea operator -(SurfaceArea a, SurfaceArea b) => new(a.Total + b.Total, a.External + b.External);
+}
