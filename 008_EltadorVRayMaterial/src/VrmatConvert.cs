@@ -52,9 +52,8 @@ namespace Eltador.VRay.Material
       {
          List<TextureParams> textureList = new List<TextureParams>();
 
-         // Length counts UTF-16 characters, not UTF-8 bytes, so it differs from the marshalled
-         // byte count for non-ASCII content.
-         ConvertResult res = ProcessVrmatString(materialContent, materialContent.Length, out materialParams, (in TextureParams textureParam, IntPtr userData) =>
+         // Length counts the UTF-8 bytes that the string is marshalled as.
+         ConvertResult res = ProcessVrmatString(materialContent, System.Text.Encoding.UTF8.GetByteCount(materialContent), out materialParams, (in TextureParams textureParam, IntPtr userData) =>
          {
             textureList.Add(textureParam);
          }, IntPtr.Zero);

@@ -68,9 +68,7 @@ internal sealed class DrawImageCommand(byte[] imageData, float x, float y, float
             drawHeight = bitmap.Height;
         }
 
-        // The destination uses the requested width and height whenever they are given, so the
-        // computed cover size only matters for a missing dimension.
-        SKRect destRect = new(x, y, x + (width ?? drawWidth), y + (height ?? drawHeight));
+        SKRect destRect = new(x, y, x + drawWidth, y + drawHeight);
         SKRect sourceRect = new(0, 0, bitmap.Width, bitmap.Height);
         canvas.DrawBitmap(bitmap, sourceRect, destRect, new SKPaint
         {

@@ -1,0 +1,81 @@
+using Autofac;
+using Avalonia;
+using Avalonia.Headless;
+using Eltador.Export.Pdf;
+using Eltador.FileSystem;
+using Eltador.Time;
+
+namespace Eltador.App;
+
+/// <summary>
+/// The start: composes the application's container, starts it and runs until stopped.
+/// </summary>
+public static class Program
+{
+    private static readonly object _avaloniaLock = new();
+
+    /// <summary>
+    /// Builds the container the way the application joins its parts. Building it starts every
+    /// <see cref="IStartable"/>.
+    /// </summary>
+    public static IContainer BuildContainer()
+    {
+        SetUpAvalonia();
+
+        var builder = new ContainerBuilder();
+
+        // Core services.
+        var logger = new ConsoleLogger();
+        builder.RegisterInstance(logger).As<ILogger, ILoggerFactory>();
+        builder.RegisterType<NativeFileSystemProvider>().As<IFileSystemProvider>().SingleInstance();
+        builder.RegisterType<NativeDateTimeProvider>().As<IDateTimeProvider>().SingleInstance();
+
+        // Parts.
+        builder.RegisterModule<ExportPdfModule>();
+
+        return builder.Build();
+    }
+
+    public static int Main(string[] args)
+    {
+        using var container = BuildContainer();
+        var logger = container.Resolve<ILogger>();
+
+        using var stopped = new ManualResetEventSlim();
+        Console.CancelKeyPress += (_, e) =>
+        {
+            e.Cancel = true;
+            stopped.Set();
+        };
+        // End of standard input stops the program as Ctrl+C does.
+        var input = new Thread(() =>
+        {
+            while (Console.In.ReadLine() is not null)
+            {
+            }
+            stopped.Set();
+        }) { IsBackground = true };
+        input.Start();
+
+        logger.LogInformation("Eltador is ready. Press Ctrl+C or close standard input to stop.");
+        stopped.Wait();
+        logger.LogInformation("Eltador is stopping.");
+        return 0;
+    }
+
+    /// <summary>
+    /// Sets up Avalonia's platform services (its asset loader among them) without opening a window,
+    /// once per process.
+    /// </summary>
+    private static void SetUpAvalonia()
+    {
+        lock (_avaloniaLock)
+        {
+            if (Application.Current is not null)
+                return;
+            AppBuilder.Configure<Application>()
+                .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = true })
+                .SetupWithoutStarting();
+        }
+    }
+}
