@@ -10,8 +10,8 @@ static internal class ExrLibrary
 {
     public static DependencyResolver CreateDependencyResolver()
     {
-        // Only Windows and macOS get explicit mappings; any other platform gets an empty resolver
-        // and relies on default native loading.
+        // Windows, macOS and Linux get explicit mappings; any other platform gets an empty
+        // resolver and relies on default native loading.
         if (OperatingSystem.IsWindows())
         {
             return CreateWindowsDependencyResolver();
@@ -19,6 +19,10 @@ static internal class ExrLibrary
         else if (OperatingSystem.IsMacOS())
         {
             return CreateMacOSDependencyResolver();
+        }
+        else if (OperatingSystem.IsLinux())
+        {
+            return CreateLinuxDependencyResolver();
         }
 
         return new DependencyResolver();
@@ -132,6 +136,20 @@ static internal class ExrLibrary
         resolver.Dependencies.Add(new DependencyInfo("deflate", new[]
         {
             "libdeflate.0.dylib"
+        }));
+
+        return resolver;
+    }
+
+    private static DependencyResolver CreateLinuxDependencyResolver()
+    {
+        var resolver = new DependencyResolver();
+
+        // The runtime package (Debian 12: libopenexr-3-1-30) names the file with its version;
+        // its own dependencies (Imath, zlib) are found by the system loader.
+        resolver.Dependencies.Add(new DependencyInfo("OpenEXRCore", new[]
+        {
+            "libOpenEXRCore-3_1.so.30"
         }));
 
         return resolver;

@@ -89,9 +89,12 @@ abstract internal unsafe partial class ExrReader : NativeObject
                 break;
         }
 
-        foreach (ExrAttribute attribute in ReadAttributes(partIndex, ExrAttributeListAccessMode.FileOrder))
+        foreach (ExrAttribute? attribute in ReadAttributes(partIndex, ExrAttributeListAccessMode.FileOrder))
         {
-            part.Attributes.Add(attribute);
+            if (attribute != null)
+            {
+                part.Attributes.Add(attribute);
+            }
         }
         // Channels must be added before DecodeData, which looks each decoded channel up by name in
         // this collection.
@@ -222,10 +225,10 @@ abstract internal unsafe partial class ExrReader : NativeObject
         return previewData;
     }
 
-    private ExrAttribute[] ReadAttributes(int partIndex, ExrAttributeListAccessMode accessMode)
+    private ExrAttribute?[] ReadAttributes(int partIndex, ExrAttributeListAccessMode accessMode)
     {
         int attributeCount = GetAttributeCount(partIndex);
-        var attributes = new ExrAttribute[attributeCount];
+        var attributes = new ExrAttribute?[attributeCount];
         for (int attributeIndex = 0; attributeIndex < attributeCount; attributeIndex++)
         {
             attributes[attributeIndex] = ReadAttribute(partIndex, accessMode, attributeIndex);
@@ -265,7 +268,7 @@ abstract internal unsafe partial class ExrReader : NativeObject
 
     private void DecodeData(int partIndex, ExrPart part)
     {
-        if (part.Storage is ExrStorage.ExrStorageScanLine)
+        if (part.Storage is ExrStorage.ScanLine)
         {
             DecodeScanLines(partIndex, part);
         }

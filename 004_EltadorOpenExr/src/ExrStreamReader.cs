@@ -8,6 +8,19 @@ internal unsafe class ExrStreamReader : ExrReader
 {
     private NativeStream? _nativeStream;
 
+    /// <summary>
+    /// Copies the managed stream into a native stream, which the native read callback then reads.
+    /// </summary>
+    public ExrStreamReader(Stream stream)
+    {
+        _nativeStream = new NativeStream(stream);
+
+        var contextData = ExrContextInitializer.Default;
+        contextData.UserData = _nativeStream;
+        contextData.ReadFunc = &Read;
+        Initialize("stream", contextData);
+    }
+
     protected override void Dispose(bool disposing)
     {
         if (disposing && _nativeStream != null)

@@ -11,6 +11,21 @@ internal unsafe class ExrStreamWriter : ExrWriter
     private Stream? _managedStream;
     private NativeStream? _nativeStream;
 
+    /// <summary>
+    /// The native write callback writes into a native stream, which is copied into the managed
+    /// stream on Dispose.
+    /// </summary>
+    public ExrStreamWriter(Stream stream)
+    {
+        _managedStream = stream;
+        _nativeStream = new NativeStream();
+
+        var contextData = ExrContextInitializer.Default;
+        contextData.UserData = _nativeStream;
+        contextData.WriteFunc = &Write;
+        Initialize("stream", contextData, ExrDefaultWriteMode.WriteFileDirectly);
+    }
+
     protected override void Dispose(bool disposing)
     {
         // Output collects in the native stream and is copied into the managed stream only on

@@ -590,7 +590,7 @@ namespace Eltador.OpenExr
             using NativeString nname = new NativeString( channel.Name );
 
             ExrPixelType pixelType = channel.PixelType;
-            ExrCodingTreatment treatment = channel.PerceptualTreatment;
+            ExrPerceptualTreatment treatment = channel.PerceptualTreatment;
             // Sampling X and Y are passed unchanged. The library validates them against the data
             // window.
             int xSampling = channel.Sampling.X;
@@ -653,7 +653,7 @@ namespace Eltador.OpenExr
         {
             switch ( part.Storage )
             {
-                case ExrStorage.ScanLines:
+                case ExrStorage.ScanLine:
                 {
                     EncodeScanLines( partIndex, part );
                     break;
