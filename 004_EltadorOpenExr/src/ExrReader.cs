@@ -323,9 +323,8 @@ abstract internal unsafe partial class ExrReader : NativeObject
                     throw new InvalidDataException();
                 }
 
-                // Sized for every chunk holding a full chunk's height; chunk count times one
-                // chunk's bytes.
-                var channelPixels = ExrPixels.Create(checked(channelHeight * chunkCount));
+                // Sized for the part's lines: the data window's height times the line stride.
+                var channelPixels = ExrPixels.Create(checked(channelWidth * (part.DataWindow.Max.Y - part.DataWindow.Min.Y + 1)));
                 ExrChannel channel = part.Channels[channelName];
                 channel.Pixels = channelPixels;
                 channels[channelIndex] = channel;
@@ -367,9 +366,9 @@ abstract internal unsafe partial class ExrReader : NativeObject
 
                     ExrCodingChannelInfo channelInfo = decodePipeline.Channels[channelIndex];
 
-                    // A full chunk's worth is copied even for a shorter final chunk; the bounds
-                    // check keeps that copy inside both buffers.
-                    int copySize = checked(scanLinesPerChunk * channelInfo.UserLineStride);
+                    // Only this chunk's lines are copied, so a shorter final chunk copies fewer;
+                    // the bounds check keeps that copy inside both buffers.
+                    int copySize = checked(channelInfo.Height * channelInfo.UserLineStride);
                     int sourceOffset = checked(scanLine * channelInfo.UserLineStride);
                     if (copySize < 0 || sourceOffset < 0 ||
                         copySize > unpackedSize - channelPixelOffset ||
@@ -380,7 +379,7 @@ abstract internal unsafe partial class ExrReader : NativeObject
 
                     unpackedBuffer.Read(channelPixelOffset, channelPixels, sourceOffset, copySize);
 
-                    channelPixelOffset += copySize;
+                    channelPixelOffset += channelSizes[channelIndex];
                 }
 
                 scanLine = checked(scanLine + scanLinesPerChunk);
