@@ -2,6 +2,8 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Export.Pdf;
+using Eltador.FeatureFlags;
+using Eltador.FeatureFlags.Extensions;
 using Eltador.FileSystem;
 using Eltador.Time;
 
@@ -32,6 +34,12 @@ public static class Program
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
+        builder.RegisterModule<FeatureFlagsModule>();
+        // The flags are read before the build and handed on, so registrations made with
+        // OnlyIfFeatureEnabled can see them while the container is built.
+        var featureFlags = new FeatureFlagProvider(new NativeFileSystemProvider(), logger);
+        builder.RegisterInstance(featureFlags).AsImplementedInterfaces();
+        builder.EnableFeatureDependentRegistrations(featureFlags);
 
         return builder.Build();
     }

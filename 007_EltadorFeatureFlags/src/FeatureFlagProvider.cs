@@ -38,7 +38,7 @@ namespace Eltador.FeatureFlags
             NewWindowEmbedding = new NewWindowEmbeddingFeature(this);
             ProductPrompts = new ProductPromptsFeature(this);
 
-            Features = new[]
+            Features = new IFeature[]
             {
                 AssetBrushPlacement, ChaosEris, CloudLicensing, ExportedLightNames,
                 Rhino9, SketchupLabs, SceneModel, NewWindowEmbedding, ProductPrompts

@@ -14,10 +14,10 @@ namespace Eltador.FeatureFlags
     /// Keeps the per-user enabled feature ids in a JSON file, guarded by one lock, and reloads them
     /// when the file changes on disk.
     /// </summary>
-    public abstract class FeatureFlagProviderBase : IFeatureFlagProviderBase
+    public abstract class FeatureFlagProviderBase : IFeatureFlagProviderBase, IFeatureFlagWriter, IDisposable
     {
         /// <summary>
-        /// Resolved once per process; on platforms other than Windows and macOS the type
+        /// Resolved once per process; on platforms other than Windows, macOS and Linux the type
         /// initializer throws.
         /// </summary>
         public static readonly string UserConfigurationDirectoryPath = GetUserConfigurationDirectoryPath();
@@ -140,7 +140,8 @@ namespace Eltador.FeatureFlags
         }
 
         /// <summary>
-        /// Windows uses LocalAppData\Eltador; macOS uses ~/Library/Application Support/Eltador.
+        /// Windows uses LocalAppData\Eltador; macOS uses ~/Library/Application Support/Eltador;
+        /// Linux uses the local application data folder (~/.local/share/Eltador).
         /// </summary>
         private static string GetUserConfigurationDirectoryPath()
         {
@@ -155,6 +156,12 @@ namespace Eltador.FeatureFlags
             if (isMac)
             {
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Library", "Application Support", "Eltador");
+            }
+
+            if (OperatingSystem.IsLinux())
+            {
+                // Create matters: without it .NET on Unix returns "" for a missing folder.
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "Eltador");
             }
 
             throw new PlatformNotSupportedException();
