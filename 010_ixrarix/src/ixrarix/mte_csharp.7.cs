@@ -1,7 +1,7 @@
 namespace ixrarix {
 using System;
 
-public class mte_csharp {
+public partial class mte_csharp {
   public static bool load_daily_profiles(string pdb_filename, ixrarix.std.DailyProfileVector daily_profiles) {
     bool ret = mte_csharpPINVOKE.load_daily_profiles(pdb_filename, ixrarix.std.DailyProfileVector.getCPtr(daily_profiles));
     // A native error is held as pending and rethrown here after the call returns. The native

@@ -56,9 +56,9 @@ public class HeatingCoil : Coil {
     }
   }
 
-  public ixrarix.mte.HeatingCoilSystemType system_type { 
+  public ixrarix.mte.hvac.HeatingCoilSystemType system_type { 
     get { 
-      return (ixrarix.mte.HeatingCoilSystemType)mte_csharpPINVOKE.mte_hvac_HeatingCoil_system_type_get(swigCPtr); 
+      return (ixrarix.mte.hvac.HeatingCoilSystemType)mte_csharpPINVOKE.mte_hvac_HeatingCoil_system_type_get(swigCPtr); 
       } 
     set { 
       mte_csharpPINVOKE.mte_hvac_HeatingCoil_system_type_set(swigCPtr, (int)value); 

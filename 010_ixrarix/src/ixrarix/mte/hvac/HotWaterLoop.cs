@@ -116,12 +116,12 @@ public class HotWaterLoop : HeatSource {
       } 
     }
 
-  public ixrarix.mte.PreHeatingComponentLocation preheating_components_location { 
+  public ixrarix.mte.hvac.PreHeatingComponentLocation preheating_components_location { 
     set { 
       mte_csharpPINVOKE.mte_hvac_HotWaterLoop_preheating_components_location_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.PreHeatingComponentLocation ret = (ixrarix.mte.PreHeatingComponentLocation)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_preheating_components_location_get(swigCPtr);
+      ixrarix.mte.hvac.PreHeatingComponentLocation ret = (ixrarix.mte.hvac.PreHeatingComponentLocation)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_preheating_components_location_get(swigCPtr);
       return ret;
       } 
     }
@@ -263,12 +263,12 @@ public class HotWaterLoop : HeatSource {
       } 
     }
 
-  public ixrarix.mte.LoopConfiguration loop_configuration { 
+  public ixrarix.mte.hvac.LoopConfiguration loop_configuration { 
     set { 
       mte_csharpPINVOKE.mte_hvac_HotWaterLoop_loop_configuration_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.LoopConfiguration ret = (ixrarix.mte.LoopConfiguration)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_loop_configuration_get(swigCPtr);
+      ixrarix.mte.hvac.LoopConfiguration ret = (ixrarix.mte.hvac.LoopConfiguration)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_loop_configuration_get(swigCPtr);
       return ret;
       } 
     }
@@ -310,12 +310,12 @@ public class HotWaterLoop : HeatSource {
       } 
     }
 
-  public ixrarix.mte.DesignParameterStatus design_parameter_status { 
+  public ixrarix.mte.hvac.DesignParameterStatus design_parameter_status { 
     set { 
       mte_csharpPINVOKE.mte_hvac_HotWaterLoop_design_parameter_status_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.DesignParameterStatus ret = (ixrarix.mte.DesignParameterStatus)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_design_parameter_status_get(swigCPtr);
+      ixrarix.mte.hvac.DesignParameterStatus ret = (ixrarix.mte.hvac.DesignParameterStatus)mte_csharpPINVOKE.mte_hvac_HotWaterLoop_design_parameter_status_get(swigCPtr);
       return ret;
       } 
     }

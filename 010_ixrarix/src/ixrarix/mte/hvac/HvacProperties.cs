@@ -147,22 +147,22 @@ public class HvacProperties : IDisposable {
   /// Enum values cross as int; any int from the native side is cast without checking that it is a
   /// defined member.
   /// </summary>
-  public ixrarix.mte.CoolingTowerType cooling_tower_type { 
+  public ixrarix.mte.hvac.CoolingTowerType cooling_tower_type { 
     set { 
       mte_csharpPINVOKE.mte_hvac_HvacProperties_cooling_tower_type_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.CoolingTowerType ret = (ixrarix.mte.CoolingTowerType)mte_csharpPINVOKE.mte_hvac_HvacProperties_cooling_tower_type_get(swigCPtr);
+      ixrarix.mte.hvac.CoolingTowerType ret = (ixrarix.mte.hvac.CoolingTowerType)mte_csharpPINVOKE.mte_hvac_HvacProperties_cooling_tower_type_get(swigCPtr);
       return ret;
       } 
     }
 
-  public ixrarix.mte.HvacFanType fan_type { 
+  public ixrarix.mte.hvac.HvacFanType fan_type { 
     set { 
       mte_csharpPINVOKE.mte_hvac_HvacProperties_fan_type_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.HvacFanType ret = (ixrarix.mte.HvacFanType)mte_csharpPINVOKE.mte_hvac_HvacProperties_fan_type_get(swigCPtr);
+      ixrarix.mte.hvac.HvacFanType ret = (ixrarix.mte.hvac.HvacFanType)mte_csharpPINVOKE.mte_hvac_HvacProperties_fan_type_get(swigCPtr);
       return ret;
       } 
     }

@@ -62,22 +62,22 @@ public class LoopPumpData : IDisposable {
     }
   }
 
-  public ixrarix.mte.LoopConfiguration loop_configuration { 
+  public ixrarix.mte.hvac.LoopConfiguration loop_configuration { 
     set { 
       mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_configuration_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.LoopConfiguration ret = (ixrarix.mte.LoopConfiguration)mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_configuration_get(swigCPtr);
+      ixrarix.mte.hvac.LoopConfiguration ret = (ixrarix.mte.hvac.LoopConfiguration)mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_configuration_get(swigCPtr);
       return ret;
       } 
     }
 
-  public ixrarix.mte.LoopFlowType loop_flow_type { 
+  public ixrarix.mte.hvac.LoopFlowType loop_flow_type { 
     set { 
       mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_flow_type_set(swigCPtr, (int)value); 
       } 
     get { 
-      ixrarix.mte.LoopFlowType ret = (ixrarix.mte.LoopFlowType)mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_flow_type_get(swigCPtr);
+      ixrarix.mte.hvac.LoopFlowType ret = (ixrarix.mte.hvac.LoopFlowType)mte_csharpPINVOKE.mte_hvac_LoopPumpData_loop_flow_type_get(swigCPtr);
       return ret;
       } 
     }

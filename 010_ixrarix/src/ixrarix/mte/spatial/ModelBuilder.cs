@@ -120,8 +120,8 @@ public class ModelBuilder : IDisposable {
     return ret;
   }
 
-  public bool add_pv_panel(PVPanel data, ixrarix.mte.geometry.OrientedRectangle rect) {
-    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_add_pv_panel(swigCPtr, PVPanel.getCPtr(data), ixrarix.mte.geometry.OrientedRectangle.getCPtr(rect));
+  public bool add_pv_panel(ixrarix.mte.spatial.proxies.PVPanel data, ixrarix.mte.geometry.OrientedRectangle rect) {
+    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_add_pv_panel(swigCPtr, ixrarix.mte.spatial.proxies.PVPanel.getCPtr(data), ixrarix.mte.geometry.OrientedRectangle.getCPtr(rect));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -151,8 +151,8 @@ public class ModelBuilder : IDisposable {
   /// <summary>
   /// Opens a building scope; spaces, storeys and shades added until build_building belong to it.
   /// </summary>
-  public bool begin_building(Building data) {
-    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_building(swigCPtr, Building.getCPtr(data));
+  public bool begin_building(ixrarix.mte.spatial.proxies.Building data) {
+    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_building(swigCPtr, ixrarix.mte.spatial.proxies.Building.getCPtr(data));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -201,8 +201,8 @@ public class ModelBuilder : IDisposable {
     return mte_csharpPINVOKE.mte_spatial_ModelBuilder_build_shade(swigCPtr);
   }
 
-  public bool begin_space(Space data) {
-    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_space(swigCPtr, Space.getCPtr(data));
+  public bool begin_space(ixrarix.mte.spatial.proxies.Space data) {
+    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_space(swigCPtr, ixrarix.mte.spatial.proxies.Space.getCPtr(data));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -222,8 +222,8 @@ public class ModelBuilder : IDisposable {
     return mte_csharpPINVOKE.mte_spatial_ModelBuilder_end_hollow(swigCPtr);
   }
 
-  public bool add_surface(Surface data, ixrarix.std.Points perimeter) {
-    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_add_surface(swigCPtr, Surface.getCPtr(data), ixrarix.std.Points.getCPtr(perimeter));
+  public bool add_surface(ixrarix.mte.spatial.proxies.Surface data, ixrarix.std.Points perimeter) {
+    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_add_surface(swigCPtr, ixrarix.mte.spatial.proxies.Surface.getCPtr(data), ixrarix.std.Points.getCPtr(perimeter));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -248,8 +248,8 @@ public class ModelBuilder : IDisposable {
   /// An extrusion starts from a footprint. Extra footprints go in with add_footprint, and storeys
   /// are stacked with add_storey before build_extrusion.
   /// </summary>
-  public bool begin_extrusion(Building data, ixrarix.std.Points footprint) {
-    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_extrusion(swigCPtr, Building.getCPtr(data), ixrarix.std.Points.getCPtr(footprint));
+  public bool begin_extrusion(ixrarix.mte.spatial.proxies.Building data, ixrarix.std.Points footprint) {
+    bool ret = mte_csharpPINVOKE.mte_spatial_ModelBuilder_begin_extrusion(swigCPtr, ixrarix.mte.spatial.proxies.Building.getCPtr(data), ixrarix.std.Points.getCPtr(footprint));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

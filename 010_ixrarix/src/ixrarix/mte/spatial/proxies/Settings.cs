@@ -4,8 +4,6 @@ namespace ixrarix.mte.spatial.proxies {
 
 using System.Collections; // Added by Eltador Integration Script
 
-using Eltador.Integration.Common; // Added by Eltador Integration Script
-using Eltador.Core; // Added by Eltador Integration Script
 using System.IO; // Added by Eltador Integration Script
 using System.Diagnostics; // Added by Eltador Integration Script
     /// <summary>

@@ -1,0 +1,5 @@
+namespace ixrarix.mte {
+
+public enum Key {}
+
+}

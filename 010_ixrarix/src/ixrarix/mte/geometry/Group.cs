@@ -1,0 +1,5 @@
+namespace ixrarix.mte.geometry {
+
+public enum Group {}
+
+}

@@ -1,0 +1,7 @@
+namespace ixrarix.mte.thermal {
+
+public enum AirExchangeAirChangeUnits {
+  AirChanges,
+}
+
+}
