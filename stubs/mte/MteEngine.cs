@@ -129,10 +129,12 @@ internal static class MteEngine {
       return Out<T>(null);
     }
     if (name.StartsWith("std_") && self != null) return Out<T>(Container(self, name.Substring(name.IndexOf('_', 4) + 1), args));
-    // set_<f>(value) keeps the value, get_<f>() gives it back: on the object, or module-wide.
-    var target = self != null && name.StartsWith(self.Type + "_") ? self : globals;
-    var method = target == globals ? name : name.Substring(self!.Type.Length + 1);
-    int rest = target == globals ? args.Length : args.Length - 1;
+    // set_<f>(value) keeps a copy of the value, get_<f>() gives a copy back: on the object the
+    // method belongs to, or module-wide for a free function.
+    var owner = self != null ? ClassOf(name) : null;
+    var target = owner != null ? self! : globals;
+    var method = owner != null ? name.Substring(owner.Length + 1) : name;
+    int rest = owner != null ? args.Length - 1 : args.Length;
     if (method.StartsWith("set_") && rest == 1) {
       target.Fields[method.Substring(4)] = Keep(args[^1]);
       return Out<T>(typeof(T) == typeof(bool) ? true : null);
@@ -140,11 +142,18 @@ internal static class MteEngine {
     if (method.StartsWith("get_") && rest == 0) {
       if (!target.Fields.TryGetValue(method.Substring(4), out var v) && typeof(T) == typeof(IntPtr))
         target.Fields[method.Substring(4)] = v = new MteObject(method.Substring(4));
-      return Out<T>(v);
+      return Out<T>(CopyOf(v));
     }
     // A call with no behaviour of its own still hands back a usable object where one is expected.
     return Out<T>(typeof(T) == typeof(IntPtr) ? new MteObject(method) : null);
   }
+
+  /// <summary>Native class names, from the delete_&lt;class&gt; entry points.</summary>
+  static readonly string[] classes = typeof(mte_csharpPINVOKE).GetMethods()
+    .Where(m => m.Name.StartsWith("delete_")).Select(m => m.Name.Substring(7)).OrderByDescending(n => n.Length).ToArray();
+
+  /// <summary>The class a method entry point belongs to: the longest class name it starts with.</summary>
+  static string? ClassOf(string name) => classes.FirstOrDefault(c => name.StartsWith(c + "_"));
 
   /// <summary>The std::vector, std::map, std::set and std::optional members of the SWIG std library.</summary>
   static object? Container(MteObject c, string op, object?[] a) {
