@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Text.Json;
 using Eltador.Core;
-using Eltador.IO;
 using Lock = System.Threading.Lock;
 
 namespace Eltador.BuildingPerformance;

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Eltador.BuildingPerformance.Common;
 
 namespace Eltador.BuildingPerformance.RoomDetection;
 

@@ -42,6 +42,14 @@ public readonly struct ClusterId : IEquatable<ClusterId>, IComparable<ClusterId>
     /// </summary>
     public const ushort MaxId = 65519;
     public const ushort MinId = 1;
+    /// <summary>
+    /// Seed of the cluster that holds the space outside every room.
+    /// </summary>
+    public const ushort Background = Exterior;
+    /// <summary>
+    /// Marks the voxels of erased (too small) clusters as unset again, so growth hands them to the rooms around.
+    /// </summary>
+    public const ushort NullCluster = Unset;
 
     public ClusterId GetNext()
     {

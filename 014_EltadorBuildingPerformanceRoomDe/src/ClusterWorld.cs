@@ -1,6 +1,5 @@
 using System.Collections.Immutable;
 using System.Runtime.InteropServices;
-using Eltador.BuildingPerformance.Common;
 
 namespace Eltador.BuildingPerformance.RoomDetection;
 

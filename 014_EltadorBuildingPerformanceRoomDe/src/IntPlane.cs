@@ -30,7 +30,7 @@ public readonly struct IntPlane: IEquatable<IntPlane> {
             $"Upscaling by {upscale} doesn't make {coordinate} an integer.");
     }
 
-    public dvec3 ProjectToSpaceUnscaled(Point64 p, double customDownscale) {
+    public dvec3 ProjectToSpaceUnscaled(Point64 p, double customDownscale = 1.0) {
         // The plane's own axis takes the stored coordinate and the two grid axes fill the others;
         // this mapping must stay the inverse of ProjectToPlane.
         var (a, b, c) = Direction switch {

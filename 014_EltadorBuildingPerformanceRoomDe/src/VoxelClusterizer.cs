@@ -155,7 +155,7 @@ namespace Eltador.BuildingPerformance.RoomDetection
 						}
 						// Every empty cell is rewritten to its set's representative, so the grid
 						// then holds final cluster ids.
-						unionId = unionSet.Find(unionId);
+						unionId = (ClusterId)unionSet.Find(unionId);
 					}
 				}
 			}

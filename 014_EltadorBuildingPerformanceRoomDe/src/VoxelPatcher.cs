@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Eltador.Cad.Key;
 using Eltador.Integration;
+using Eltador.Integration.Extensions;
 using GlmSharp;
 
 namespace Eltador.BuildingPerformance.RoomDetection;

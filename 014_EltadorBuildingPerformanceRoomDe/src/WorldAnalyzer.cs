@@ -101,7 +101,7 @@ public static class WorldAnalyzer
         // Levels are computed in world coordinates, hence the voxel-to-world matrix.
         var levels = BuildingsLevelsDetector.Compute(growResult, materialGrid.Space.VoxelToWorldGraph, progress?.CreateRange(0.9, 1));
         var result = new RoomDetectionResult(
-            WorldSpace: materialGrid.Space,
+            Space: materialGrid.Space,
             Floors: levels.Floors,
             Clusters: growResult.Clusters,
             Shells: shells,

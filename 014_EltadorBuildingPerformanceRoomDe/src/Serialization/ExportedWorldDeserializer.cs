@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using Eltador.Cad.ExportedWorld;
+using Eltador.Cad.FlatWorld;
 using Eltador.Serialization.BinaryDef;
 using GlmSharp;
 

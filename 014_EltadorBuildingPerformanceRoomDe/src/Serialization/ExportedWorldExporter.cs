@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Eltador.Cad.Base;
 using Eltador.Cad.ExportedWorld;
+using Eltador.Cad.FlatWorld;
 using ExportedWorld = Eltador.Cad.ExportedWorld;
 
 namespace Eltador.BuildingPerformance.RoomDetection.Serialization;

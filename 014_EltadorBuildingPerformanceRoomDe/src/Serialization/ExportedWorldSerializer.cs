@@ -1,6 +1,7 @@
 using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
 using Eltador.Cad.ExportedWorld;
+using Eltador.Cad.FlatWorld;
 using Eltador.WorldExport;
 using GlmSharp;
 

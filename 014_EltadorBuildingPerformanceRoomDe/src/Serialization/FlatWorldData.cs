@@ -1,4 +1,5 @@
 using Eltador.Cad.ExportedWorld;
+using Eltador.Cad.FlatWorld;
 using GlmSharp;
 
 namespace Eltador.BuildingPerformance.RoomDetection.Serialization;
@@ -52,14 +53,4 @@ public readonly record struct FlatWorldInstanceId(int Id)
 	public override string ToString() => Id.ToString();
 	public static implicit operator int(FlatWorldInstanceId id) => id.Id;
 	public static implicit operator FlatWorldInstanceId(int id) => new(){ Id = id};
-}
-
-/// <summary>
-/// Values 0, -1 and -2 are reserved for special material markers; assigned ids start at 1.
-/// </summary>
-public readonly record struct FlatWorldMaterialId(int Id)
-{
-	public override string ToString() => Id.ToString();
-	public static implicit operator int(FlatWorldMaterialId id) => id.Id;
-	public static implicit operator FlatWorldMaterialId(int id) => new(){ Id = id};
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Eltador.Cad.ExportedWorld;
+using Eltador.Cad.FlatWorld;
 using Eltador.Cad.Materials;
 using GlmSharp;
 using Path = System.IO.Path;

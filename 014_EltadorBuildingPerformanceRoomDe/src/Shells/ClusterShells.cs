@@ -1,5 +1,5 @@
 using Eltador.BuildingPerformance.RoomDetection.Common;
-using Eltador.Cad.Base;
+using Eltador.BuildingPerformance.RoomDetection.Walls;
 using Eltador.Integration.Extensions;
 using GlmSharp;
 using System.Collections.Immutable;

@@ -1,5 +1,4 @@
 using Eltador.BuildingPerformance.RoomDetection.Common;
-using Eltador.Cad.Base;
 using GlmSharp;
 using System.Collections.Immutable;
 

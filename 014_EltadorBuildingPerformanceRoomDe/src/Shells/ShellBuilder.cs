@@ -53,6 +53,80 @@ public class ShellBuilder
     }
 
     /// <summary>
+    /// Adds a cell to the shell's volume: each of its faces is set unless the neighbour on that side is already in,
+    /// in which case the neighbour's facing face is cleared, so only the faces on the volume's boundary stay set.
+    /// </summary>
+    public void AddSurface(ivec3 cell) => Toggle(_surfaceMasks, cell, (DirectionMask)((1 << DirectionCount) - 1));
+
+    /// <summary>
+    /// Adds a cell like <see cref="AddSurface"/>; the faces in <paramref name="openings"/> are also tracked as
+    /// opening faces (kept by <see cref="Commit"/> only where they lie on the boundary).
+    /// </summary>
+    public void AddSurfaceWithOpenings(ivec3 cell, DirectionMask openings)
+    {
+        AddSurface(cell);
+        Toggle(_openingMasks, cell, openings);
+    }
+
+    /// <summary>
+    /// Marks a cell as outside; a face counts as external where the cell two steps beyond it is outside.
+    /// </summary>
+    public void AddExterior(ivec3 cell)
+    {
+        for (var direction = 0; direction < DirectionCount; direction++)
+        {
+            var (index, offset) = _layouts[direction].GetMaskIndex(cell);
+            _exteriorMasks[index] |= 1ul << offset;
+        }
+    }
+
+    /// <summary>
+    /// Merges the boundary faces of each layer into rectangles; the builder's masks are used up.
+    /// </summary>
+    public ShellBuilderResult Commit()
+    {
+        for (var i = 0; i < _openingMasks.Length; i++)
+        {
+            _openingMasks[i] &= _surfaceMasks[i];
+        }
+
+        var surfaces = new Dictionary<IntPlane, List<ShellQuad>>();
+        var openings = new Dictionary<IntPlane, List<ShellQuad>>();
+        for (var direction = 0; direction < DirectionCount; direction++)
+        {
+            ExtractShellQuads(surfaces, _surfaceMasks, _exteriorMasks, _layouts[direction]);
+            ExtractShellQuads(openings, _openingMasks, _exteriorMasks, _layouts[direction]);
+        }
+
+        return new ShellBuilderResult(surfaces, openings);
+    }
+
+    private void Toggle(ulong[] masks, in ivec3 cell, DirectionMask directions)
+    {
+        for (var direction = 0; direction < DirectionCount; direction++)
+        {
+            if (((int)directions & (1 << direction)) == 0)
+            {
+                continue;
+            }
+
+            ref readonly var layout = ref _layouts[direction];
+            var (index, offset) = layout.GetMaskIndex(cell);
+            var bit = 1ul << offset;
+            // The neighbour's facing face is the same face seen from the other side.
+            ref var facing = ref masks[index - layout.DirectionMaskStart + layout.OcclusionMaskStart];
+            if ((facing & bit) != 0)
+            {
+                facing &= ~bit;
+            }
+            else
+            {
+                masks[index] |= bit;
+            }
+        }
+    }
+
+    /// <summary>
     /// Returns the last forward row, starting at forwardStart, in which every bit of [rightStart,
     /// rightEnd] is set, checking rows from forwardStart + 1. Returns -1 when every row through the
     /// end of the plane is full, and the caller then substitutes its own limit.
