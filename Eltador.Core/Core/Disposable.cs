@@ -7,8 +7,6 @@ public abstract class Disposable : IDisposable
 {
     private int _disposed;
 
-    public bool IsDisposed => _disposed != 0;
-
     public void Dispose()
     {
         if (Interlocked.Exchange(ref _disposed, 1) != 0)

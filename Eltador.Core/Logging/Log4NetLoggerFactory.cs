@@ -12,16 +12,21 @@ public static class LoggingPatterns
 }
 
 /// <summary>
-/// The application's logger factory: writes each line to the console in the pattern of its options, warnings and
-/// worse to standard error.
+/// Stands in for the application's log4net-based logger factory (log4net is not brought in): writes each line to the
+/// console in the pattern of its options, warnings and worse to standard error.
 /// </summary>
-public sealed class Log4NetLoggerFactory(string applicationName, ConsoleLoggingOptions consoleLoggingOptions) : ILoggerFactory
+public sealed class Log4NetLoggerFactory : ILoggerFactory
 {
     private static readonly object _lock = new();
 
-    public string ApplicationName { get; } = applicationName;
+    private readonly string _pattern;
 
-    public ILogger CreateLogger(string name) => new PatternLogger(name, consoleLoggingOptions.Pattern);
+    /// <summary>
+    /// The application name would name a log file; console lines don't show it.
+    /// </summary>
+    public Log4NetLoggerFactory(string applicationName, ConsoleLoggingOptions consoleLoggingOptions) => _pattern = consoleLoggingOptions.Pattern;
+
+    public ILogger CreateLogger(string name) => new PatternLogger(name, _pattern);
 
     private sealed class PatternLogger(string name, string pattern) : ILogger
     {

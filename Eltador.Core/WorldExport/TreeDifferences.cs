@@ -6,10 +6,7 @@ namespace Eltador.WorldExport;
 /// <summary>
 /// The path of an instance from the world's root, one export id per level.
 /// </summary>
-public sealed record EntityPath(EntityPath? Parent, ExportId Id)
-{
-    public override string ToString() => Parent is null ? Id.ToString() : $"{Parent}/{Id}";
-}
+public sealed record EntityPath(EntityPath? Parent, ExportId Id);
 
 /// <summary>
 /// An instance's placement with its parents applied: world transform, materials with "use parent" resolved, and the

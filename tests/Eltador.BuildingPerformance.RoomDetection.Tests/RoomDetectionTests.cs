@@ -16,6 +16,8 @@ public class RoomDetectionTests
         var shell = Assert.Single(result.Shells);
         Assert.InRange(shell.GetFloorArea(), 17.0, 21.0);
         Assert.InRange(shell.GetHeight(), 2.5, 3.1);
+        // All four walls (2 x (4 + 5) m x 3 m) face the outside.
+        Assert.InRange(shell.GetExternalWallArea(), 44.0, 54.0);
         Assert.Empty(shell.Hollows);
         Assert.Equal(0, Assert.Single(result.Floors).Building);
         Assert.NotNull(details);
@@ -34,6 +36,8 @@ public class RoomDetectionTests
         foreach (var shell in result.Shells)
         {
             Assert.InRange(shell.GetFloorArea(), 17.0, 21.0);
+            // The shared 5 m wall is not external.
+            Assert.InRange(shell.GetExternalWallArea(), 30.0, 40.0);
             // The door is 1 m x 2.1 m and inside the building, so it is no external glazing.
             var door = Assert.Single(shell.Surfaces, s => s.Openings.Length > 0);
             Assert.InRange(door.OpeningArea.Total * WorldAnalyzer.VoxelFaceArea, 1.8, 2.6);

@@ -25,6 +25,4 @@ public readonly struct ExportId : IEquatable<ExportId>
     public static bool operator ==(ExportId left, ExportId right) => left.Equals(right);
 
     public static bool operator !=(ExportId left, ExportId right) => !left.Equals(right);
-
-    public override string ToString() => Id?.ToString() ?? "<empty>";
 }

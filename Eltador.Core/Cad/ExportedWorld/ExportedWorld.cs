@@ -108,14 +108,12 @@ public sealed class WorldGraphMaterials(Dictionary<ExportId, WorldGraphMaterial>
 public enum FamilyClass
 {
     None,
-    Instanced,
-    System
+    Instanced
 }
 
 public enum BillboardConfiguration
 {
     None = 0,
     NotABillboard = None,
-    FaceCamera,
-    FaceCameraVertical
+    FaceCamera
 }
