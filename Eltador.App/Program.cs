@@ -3,6 +3,8 @@ using Avalonia;
 using Avalonia.Headless;
 using Eltador.Export.Pdf;
 using Eltador.FileSystem;
+using Eltador.RendererApi;
+using Eltador.Settings;
 using Eltador.Time;
 
 namespace Eltador.App;
@@ -32,6 +34,9 @@ public static class Program
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
+        builder.RegisterModule<SettingsModule>();
+        // The renderer stand-in serves as the application's renderer instance.
+        builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
 
         return builder.Build();
     }

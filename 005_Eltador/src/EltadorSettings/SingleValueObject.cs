@@ -27,6 +27,7 @@ namespace Eltador.EltadorSettings
         object ISingleValueObject.Value => Value;
 
         [IgnoreDataMember]
+        [System.Text.Json.Serialization.JsonIgnore]
         public T DefaultValue { get; }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using Eltador.EltadorSettings;
 using Eltador.RendererApi;
-using Eltador.RendererApi.EltadorAPI;
+using static Eltador.RendererApi.EltadorAPI;
 using System.Threading.Tasks;
 
 namespace Eltador.Settings

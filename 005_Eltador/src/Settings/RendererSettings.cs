@@ -1,6 +1,4 @@
 using System.Globalization;
-using Eltador.Core;
-using Eltador.Core.Logging;
 using Eltador.EltadorSettings;
 using Eltador.RendererApi;
 

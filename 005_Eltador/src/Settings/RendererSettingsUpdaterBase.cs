@@ -50,12 +50,12 @@ public class RendererSettingsUpdaterBase
                     // Interdependent settings derive their variables from other settings, so they
                     // receive the lookup rather than only their own value.
                     interdependentSetting.GetRendererSettings(getSetting)
-                        .ForEach(s => Setter.Set(eltador, s.Variable, s.Value));
+                        .ForEach(s => Setter.Set(eltador, s.rendererVariable, s.rendererValue));
                 }
                 else if (setting.Value is IRendererConsoleMultiSetting multiSetting)
                 {
                     multiSetting.RendererSettings
-                        .ForEach(s => Setter.Set(eltador, s.Variable, s.Value));
+                        .ForEach(s => Setter.Set(eltador, s.rendererVariable, s.rendererValue));
                 }
                 else if (setting.Value is IRendererConsoleSetting rendererSetting)
                 {

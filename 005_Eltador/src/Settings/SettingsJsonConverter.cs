@@ -1,6 +1,7 @@
 using System.Text.Json.Serialization;
 using System.Text.Json;
 using Eltador.EltadorSettings;
+using static Eltador.Settings.Native.SceneDataApi;
 
 namespace Eltador.Settings
 {

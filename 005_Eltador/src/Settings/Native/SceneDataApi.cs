@@ -169,7 +169,7 @@ internal static class SceneDataApi
         out _, out _);
       ViewSettingsManager.SwitchToViewAsync(rendererApi, viewData,
         _sceneData.GetVisualSettings(viewData.VisualSettingsPreset),
-        transitionFlags).GetAwaiter().GetResult();
+        (RendererApi.CameraTransitionFlags)transitionFlags).GetAwaiter().GetResult();
     }
     catch (Exception ex)
     {
@@ -240,11 +240,11 @@ internal static class SceneDataApi
     // hLibrary is captured by the handler below, which loads and frees the library as usage
     // changes, and the finally block frees it once more only if it is still held.
     var hLibrary = nint.Zero;
-    hLibrary = System.Runtime.InteropServices.NativeLibrary
-      .Load(DebugRendererLibPath);
-    Logger.LogInformation("API: Renderer Loaded");
     try
     {
+      hLibrary = System.Runtime.InteropServices.NativeLibrary
+        .Load(DebugRendererLibPath);
+      Logger.LogInformation("API: Renderer Loaded");
       var rendererApi = Container.Resolve<IEltadorInstance>();
       rendererApi.OnLibraryUsageChanged += (_, args) =>
       {
@@ -348,7 +348,7 @@ internal static class SceneDataApi
     public string Name;
   }
 
-  private sealed class EmptyLogger : IRendererLogger, ILogger
+  internal sealed class EmptyLogger : IRendererLogger, ILogger
   {
     public IDisposable BeginScope(string? textBegin,
       string? textEnd)

@@ -5,7 +5,7 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 using Eltador.BasicTypes;
 using Eltador.EltadorSettings;
-using Eltador.EltadorSettings.Setting;
+using static Eltador.EltadorSettings.Setting;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -513,7 +513,7 @@ namespace Eltador.Settings.Tests
         /// be missing or empty. The doubled braces are literal braces in the interpolated verbatim
         /// string.
         /// </summary>
-        static readonly string SceneDataJson_LowerVersion = @$"{{ ""Version"": {(SceneData.CUR_VERSION - 1).ToString()}, ""Views"": [], ""VisualSettingsPresets"": {{}} }}";
+        static readonly string SceneDataJson_LowerVersion = @$"{{ ""Version"": {(SceneData.CurrentVersion - 1).ToString()}, ""Views"": [], ""VisualSettingsPresets"": {{}} }}";
 
         /// <summary>
         /// The checks share no state, so their order only affects the order of the printed results.
@@ -591,7 +591,7 @@ namespace Eltador.Settings.Tests
 
             // Only the version number is checked. This shows that the upgrade ran, not what it
             // changed in the data.
-            LogTest(data.Version ==  SceneData.CUR_VERSION);
+            LogTest(data.Version ==  SceneData.CurrentVersion);
         }
 
         /// <summary>
@@ -995,13 +995,13 @@ namespace Eltador.Settings.Tests
         {
             var result = new List<ISingleValueObject>();
 
-            // The groups are concatenated so the preset covers every known setting, including
-            // obsolete ones. Sorting by name keeps the insertion order the same on every run.
+            // The groups are concatenated so the preset covers every current setting; obsolete
+            // ones are left out, as loading skips them. Sorting by name keeps the insertion order
+            // the same on every run.
             foreach (var type in SettingsGroups.Visual
                                        .Concat(SettingsGroups.General)
                                        .Concat(SettingsGroups.Collaboration)
                                        .Concat(SettingsGroups.Visual_Camera)
-                                       .Concat(SettingsGroups.Obsolete)
                                        .OrderBy(t => t.Name))
             {
                 // A type that cannot be created with a parameterless constructor is reported and

@@ -1,0 +1,8 @@
+// Stands in for the host renderer's API: the result codes its calls answer with.
+namespace Eltador.RendererApi;
+
+public enum EltadorResult
+{
+    Success = 0,
+    InvalidId,
+}
