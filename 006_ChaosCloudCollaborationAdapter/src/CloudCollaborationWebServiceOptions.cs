@@ -18,8 +18,8 @@ public static class CloudCollaborationWebServiceOptions
     /// </summary>
     private static ChaosEnvironmentDependant<string> Endpoint { get; } = new ()
                                                                          {
-                                                                             Production = "https://cloud.collab.example/collaboration",
-                                                                             Staging    = "https://staging.cloud.collab.example/collaboration"
+                                                                             Production = "https://cloud.parent-vendor.example/collaboration",
+                                                                             Staging    = "https://staging.cloud.parent-vendor.example/collaboration"
                                                                          };
 
 

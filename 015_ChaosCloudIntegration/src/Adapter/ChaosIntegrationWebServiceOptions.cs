@@ -18,8 +18,8 @@ public static class ChaosIntegrationWebServiceOptions
 
         Endpoint = new ChaosEnvironmentDependant<string>
         {
-            Production = "https://api.vendor.example/integrations",
-            Staging = "https://staging.api.vendor.example/integrations"
+            Production = "https://api.parent-vendor.example/integrations",
+            Staging = "https://staging.api.parent-vendor.example/integrations"
         };
     }
 

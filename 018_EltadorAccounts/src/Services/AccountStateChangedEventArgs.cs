@@ -1,4 +1,3 @@
-using Eltador.Account.Adapter;
 using System;
 
 namespace Eltador.Accounts.Services

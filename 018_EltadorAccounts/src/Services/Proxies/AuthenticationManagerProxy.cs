@@ -24,6 +24,7 @@ public sealed class AuthenticationManagerProxy : IAuthenticationManager, IDispos
         // Subscribes in the constructor, so Dispose must unsubscribe or the account manager keeps
         // this proxy alive.
         _accountManager.StateChanged += AccountManager_OnStateChanged;
+        AccountManager_OnStateChanged(_accountManager, new AccountStateChangedEventArgs(_accountManager.State));
     }
 
     /// <summary>

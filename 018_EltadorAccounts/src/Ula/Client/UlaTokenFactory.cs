@@ -22,6 +22,9 @@ public partial class UlaTokenFactory : IUlaTokenFactory
 	[LibraryImport(DllImportName)]
 	private static partial void FreeString(nint str);
 
+	[LibraryImport(DllImportName, StringMarshalling = StringMarshalling.Utf8)]
+	private static partial TokenResponse CreateToken(string issuer, uint expirationSeconds);
+
 	/// <summary>
 	/// Points the imports at the library beside this assembly, named ula-token.dll on Windows and
 	/// libula-token.dylib elsewhere.
