@@ -1,6 +1,7 @@
 using Autofac;
 using Avalonia;
 using Avalonia.Headless;
+using Eltador.Accounts;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
@@ -45,6 +46,7 @@ public static class Program
         builder.RegisterModule<SettingsModule>();
         // The renderer stand-in serves as the application's renderer instance.
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
+        builder.RegisterModule<UlaModule>();
 
         return builder.Build();
     }
@@ -86,9 +88,13 @@ public static class Program
         {
             if (Application.Current is not null)
                 return;
+            // Setting up installs Avalonia's synchronization context on this thread, whose dispatcher never runs
+            // here: the caller's context is put back so that its awaits still resume.
+            var callerContext = SynchronizationContext.Current;
             AppBuilder.Configure<Application>()
                 .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = true })
                 .SetupWithoutStarting();
+            SynchronizationContext.SetSynchronizationContext(callerContext);
         }
     }
 }
