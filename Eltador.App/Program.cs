@@ -1,6 +1,7 @@
 using Autofac;
 using Avalonia;
 using Avalonia.Headless;
+using Chaos.Cosmos.Client;
 using Eltador.Export.Pdf;
 using Eltador.FileSystem;
 using Eltador.Time;
@@ -32,6 +33,7 @@ public static class Program
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
+        builder.RegisterModule<CosmosModule>();
 
         return builder.Build();
     }

@@ -4,14 +4,14 @@ using System.Text.Json;
 using System.Text.Json.Nodes;
 
 using Chaos.Cosmos.Client;
-using Chaos.Cosmos.Content.V1Beta2;
+using Content.V1Beta2;
 
 using Eltador;
 
 using Grpc.Core;
 using Grpc.Net.Client;
 
-using CosmosContent = Chaos.Cosmos.Content;
+using CosmosContent = global::Content;
 
 namespace Chaos.Cosmos.Client;
 
@@ -19,7 +19,7 @@ namespace Chaos.Cosmos.Client;
 /// Talks to the local service over one shared gRPC channel and one HttpClient. Both live until
 /// DisposeAsync, so listeners created from this client must not outlive it.
 /// </summary>
-internal class CosmosClient : ICosmosClient
+internal class CosmosClient : ICosmosClient, IAsyncDisposable
 {
     private const string GrpcChannelAddress = "https://127.0.0.1:30306";
     private const string PackageBaseAddress = "https://127.0.0.1:30306/api/v1/package";
@@ -189,7 +189,7 @@ internal class CosmosClient : ICosmosClient
     }
 
     /// <inheritdoc />
-    public async Task<CosmosContent.V1Beta2.Package> FindPackageAsync(string packageId, string language, CancellationToken cancellationToken = default)
+    public async Task<CosmosContent.V1Beta2.Package?> FindPackageAsync(string packageId, string language, CancellationToken cancellationToken = default)
     {
         var packagesClient = new PackagesAPI.PackagesAPIClient(_grpcChannel);
 
@@ -218,7 +218,7 @@ internal class CosmosClient : ICosmosClient
             },
             Order = new FindPackagesOrderCriteria
             {
-                Direction = FindPackagesOrderCriteria.Types.OrderDirection.Ascending,
+                Direction = FindPackagesOrderCriteria.Types.OrderDirection.Descending,
                 OrderBy   = FindPackagesOrderCriteria.Types.OrderBy.Revision
             },
             Limit = new FindPackagesLimitCriteria
@@ -229,9 +229,9 @@ internal class CosmosClient : ICosmosClient
 
         var findPackageResponse = await packagesClient.FindPackagesAsync(findPackageRequest, callOptions);
 
-        // First throws InvalidOperationException when no package matches the id. Ascending
-        // revision order with a limit of 1 picks the lowest revision returned.
-        var packageMetadata = findPackageResponse.Packages.First();
+        // No match gives null. Descending revision order with a limit of 1 picks the latest
+        // revision.
+        var packageMetadata = findPackageResponse.Packages.FirstOrDefault();
 
         return packageMetadata;
     }

@@ -1,5 +1,4 @@
 using Autofac;
-using Chaos.Cosmos.HostServices;
 
 namespace Chaos.Cosmos.Client;
 
