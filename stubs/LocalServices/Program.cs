@@ -8,6 +8,7 @@ public static class Program
     public static async Task<int> Main(string[] args)
     {
         var running = new List<IAsyncDisposable>();
+        running.Add(await Cosmos.CosmosService.StartAsync());
 
         Console.WriteLine("Local services are ready. Press Ctrl+C or close standard input to stop.");
         using var stopped = new CancellationTokenSource();
