@@ -75,9 +75,13 @@ public static class Program
         {
             if (Application.Current is not null)
                 return;
+            // Setting up installs Avalonia's synchronization context on this thread. Nothing runs its
+            // dispatcher, so awaits on this thread would never resume: keep the caller's context.
+            var context = SynchronizationContext.Current;
             AppBuilder.Configure<Application>()
                 .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = true })
                 .SetupWithoutStarting();
+            SynchronizationContext.SetSynchronizationContext(context);
         }
     }
 }
