@@ -2,6 +2,7 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
+using Chaos.Cosmos.Client;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
@@ -47,6 +48,7 @@ public static class Program
         // The renderer stand-in serves as the application's renderer instance.
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
         builder.RegisterModule<UlaModule>();
+        builder.RegisterModule<CosmosModule>();
 
         return builder.Build();
     }
