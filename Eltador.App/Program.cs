@@ -1,6 +1,7 @@
 using Autofac;
 using Avalonia;
 using Avalonia.Headless;
+using Chaos.CloudClient;
 using Eltador.Export.Pdf;
 using Eltador.FileSystem;
 using Eltador.Time;
@@ -32,6 +33,7 @@ public static class Program
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
+        builder.RegisterModule<CloudClientModule>();
 
         return builder.Build();
     }
@@ -73,9 +75,13 @@ public static class Program
         {
             if (Application.Current is not null)
                 return;
+            // Setting up installs Avalonia's synchronization context on this thread, whose dispatcher never runs
+            // here: the caller's context is put back so that its awaits still resume.
+            var callerContext = SynchronizationContext.Current;
             AppBuilder.Configure<Application>()
                 .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = true })
                 .SetupWithoutStarting();
+            SynchronizationContext.SetSynchronizationContext(callerContext);
         }
     }
 }

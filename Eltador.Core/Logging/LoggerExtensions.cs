@@ -22,6 +22,11 @@ public static class LoggerExtensions
             LogIfEnabled(logger, level, text);
     }
 
+    /// <summary>
+    /// Logs the message and the exception at Error level.
+    /// </summary>
+    public static void Error(this ILogger logger, string message, Exception? exception) => logger.LogException(exception, message, LogLevel.Error);
+
     public static ILogger CreateLogger<T>(this ILoggerFactory factory) => factory.CreateLogger(typeof(T).Name);
 
     private static void LogIfEnabled(ILogger logger, LogLevel level, string text)

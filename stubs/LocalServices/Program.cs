@@ -7,6 +7,8 @@ public static class Program
 {
     public static async Task<int> Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "webview")
+            return await CloudClient.CloudClientHelper.RunAsync();
         var running = new List<IAsyncDisposable>();
 
         Console.WriteLine("Local services are ready. Press Ctrl+C or close standard input to stop.");

@@ -59,9 +59,19 @@ public class SceneUploadApiClientFactory : ISceneUploadApiClientFactory
         var channel = CreateGrpcChannel("http://" + startupResponse.GrpcAddress);
 
         var client = new SceneUploadApiClient(process, channel, startupResponse.SessionId, _dateTimeProvider, _logger);
-        // If connecting fails, the exception escapes and the new client is never returned or
-        // disposed, so the started process stays running.
-        await client.ConnectAsync(cancellationToken).ConfigureAwait(false);
+        // If connecting fails, the new client is never returned, so the helper started for it is
+        // ended here rather than left running.
+        try
+        {
+            await client.ConnectAsync(cancellationToken).ConfigureAwait(false);
+        }
+        catch
+        {
+            process.Kill();
+            process.Dispose();
+            channel.Dispose();
+            throw;
+        }
         return client;
     }
 
