@@ -3,6 +3,7 @@ using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
 using Chaos.Cosmos.Client;
+using Chaos.CloudClient;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
@@ -49,6 +50,7 @@ public static class Program
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
         builder.RegisterModule<UlaModule>();
         builder.RegisterModule<CosmosModule>();
+        builder.RegisterModule<CloudClientModule>();
 
         return builder.Build();
     }

@@ -7,6 +7,8 @@ public static class Program
 {
     public static async Task<int> Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "webview")
+            return await CloudClient.CloudClientHelper.RunAsync();
         var running = new List<IAsyncDisposable>();
         running.Add(await Ula.UlaService.StartAsync(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)));
         running.Add(await Cosmos.CosmosService.StartAsync());
