@@ -2,6 +2,8 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
+using Chaos.CloudCollaboration;
+using Chaos.CloudIntegration;
 using Chaos.Cosmos.Client;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
@@ -49,6 +51,8 @@ public static class Program
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
         builder.RegisterModule<UlaModule>();
         builder.RegisterModule<CosmosModule>();
+        builder.RegisterModule<CloudCollaborationModule>();
+        builder.RegisterModule<CloudIntegrationModule>();
 
         return builder.Build();
     }

@@ -10,6 +10,7 @@ public static class Program
         var running = new List<IAsyncDisposable>();
         running.Add(await Ula.UlaService.StartAsync(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)));
         running.Add(await Cosmos.CosmosService.StartAsync());
+        running.Add(await Cloud.CloudService.StartAsync(Cloud.CloudService.DefaultPort));
 
         Console.WriteLine("Local services are ready. Press Ctrl+C or close standard input to stop.");
         using var stopped = new CancellationTokenSource();

@@ -91,7 +91,7 @@ public class AccountPanoramaApiClient : AuthorizedApiClient, IAccountPanoramaApi
     {
         // Serialized with the shared serializer settings so the JSON matches what the client reads
         // back.
-        var body = new StringContent(JsonConvert.SerializeObject(createPanoramaRequest, Options.SerializerSettings));
+        var body = new StringContent(JsonConvert.SerializeObject(createPanoramaRequest, Options.SerializerSettings), new MediaTypeHeaderValue("application/json"));
         return await PostAsync<PanoramaResponse>(body, "account-panorama/finish-upload", cancellationToken).ConfigureAwait(false);
     }
 
