@@ -2,6 +2,8 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
+using Chaos.CloudCollaboration;
+using Chaos.CloudIntegration;
 using Chaos.Cosmos.Client;
 using Chaos.CloudClient;
 using Eltador.Export.Pdf;
@@ -51,6 +53,8 @@ public static class Program
         builder.RegisterModule<UlaModule>();
         builder.RegisterModule<CosmosModule>();
         builder.RegisterModule<CloudClientModule>();
+        builder.RegisterModule<CloudCollaborationModule>();
+        builder.RegisterModule<CloudIntegrationModule>();
 
         return builder.Build();
     }
