@@ -2,6 +2,12 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
+using CadHost;
+using Eltador.Cad;
+using Eltador.Cad.Documents;
+using Eltador.License;
+using Eltador.Registry;
+using Eltador.SystemInformation;
 using Chaos.Cosmos.Client;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
@@ -35,6 +41,12 @@ public static class Program
         builder.RegisterInstance(logger).As<ILogger, ILoggerFactory>();
         builder.RegisterType<NativeFileSystemProvider>().As<IFileSystemProvider>().SingleInstance();
         builder.RegisterType<NativeDateTimeProvider>().As<IDateTimeProvider>().SingleInstance();
+        builder.RegisterType<SystemInfoProvider>().As<ISystemInfoProvider>().SingleInstance();
+        builder.RegisterType<SystemInformationProvider>().As<ISystemInformationProvider>().SingleInstance();
+        builder.RegisterType<RegistryProvider>().As<IRegistryProvider>().SingleInstance();
+        // Host stand-ins the licence part reads: the CAD program's environment and documents.
+        builder.RegisterType<CadEnvironment>().As<ICadEnvironment>().SingleInstance();
+        builder.RegisterType<CadDocuments>().As<ICadDocuments>().IfNotRegistered(typeof(ICadDocuments)).SingleInstance();
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
@@ -49,6 +61,7 @@ public static class Program
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
         builder.RegisterModule<UlaModule>();
         builder.RegisterModule<CosmosModule>();
+        builder.RegisterModule<ChaosLicenseModule>();
 
         return builder.Build();
     }

@@ -38,6 +38,10 @@ namespace Eltador.License
 			{
 				builder.RegisterType<FingerprintProviderMac>().As<IFingerprintProvider>().IfNotRegistered(typeof(IFingerprintProvider)).SingleInstance();
 			}
+			else if (OperatingSystem.IsLinux())
+			{
+				builder.RegisterType<FingerprintProviderLinux>().As<IFingerprintProvider>().IfNotRegistered(typeof(IFingerprintProvider)).SingleInstance();
+			}
 			
 			builder.RegisterType<UpdateCheck>().As<IUpdateCheck>().IfNotRegistered(typeof(IUpdateCheck)).SingleInstance();
 			// Registered as IStartable, so Autofac starts it when the container is built, not when

@@ -27,8 +27,8 @@ public class AuthInfoProvider : IAuthInfoProvider
 
     public AuthInfo GetAuthInfo()
     {
-        // Only a registered account yields a user id.
-        if (_accountManager.State != AccountState.Registered)
+        // Only a signed-in account yields a user id.
+        if (_accountManager.State != AccountState.Authenticated)
         {
             return default;
         }

@@ -48,7 +48,7 @@ namespace Eltador.License.Utils
 			{
 				// Returning null here, and not throwing, keeps container construction from failing
 				// when there is no client file.
-				if (!fileSystemProvider.Exists(path) || !Path.HasExtension(".xml"))
+				if (!fileSystemProvider.Exists(path) || Path.GetExtension(path) != ".xml")
 				{
 					logger.LogError("Could not load cgauth settings because the file does not exist or is not accessible");
 					return null;
