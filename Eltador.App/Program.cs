@@ -2,6 +2,7 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Accounts;
+using Chaos.Envision;
 using CadHost;
 using Eltador.Cad;
 using Eltador.Cad.Documents;
@@ -62,6 +63,7 @@ public static class Program
         builder.RegisterModule<UlaModule>();
         builder.RegisterModule<CosmosModule>();
         builder.RegisterModule<ChaosLicenseModule>();
+        builder.RegisterModule<EnvisionModule>();
 
         return builder.Build();
     }
