@@ -4,6 +4,13 @@ using Avalonia.Headless;
 using Eltador.Accounts;
 using Chaos.CloudCollaboration;
 using Chaos.CloudIntegration;
+using Chaos.Envision;
+using CadHost;
+using Eltador.Cad;
+using Eltador.Cad.Documents;
+using Eltador.License;
+using Eltador.Registry;
+using Eltador.SystemInformation;
 using Chaos.Cosmos.Client;
 using Chaos.CloudClient;
 using Eltador.Export.Pdf;
@@ -38,6 +45,12 @@ public static class Program
         builder.RegisterInstance(logger).As<ILogger, ILoggerFactory>();
         builder.RegisterType<NativeFileSystemProvider>().As<IFileSystemProvider>().SingleInstance();
         builder.RegisterType<NativeDateTimeProvider>().As<IDateTimeProvider>().SingleInstance();
+        builder.RegisterType<SystemInfoProvider>().As<ISystemInfoProvider>().SingleInstance();
+        builder.RegisterType<SystemInformationProvider>().As<ISystemInformationProvider>().SingleInstance();
+        builder.RegisterType<RegistryProvider>().As<IRegistryProvider>().SingleInstance();
+        // Host stand-ins the licence part reads: the CAD program's environment and documents.
+        builder.RegisterType<CadEnvironment>().As<ICadEnvironment>().SingleInstance();
+        builder.RegisterType<CadDocuments>().As<ICadDocuments>().IfNotRegistered(typeof(ICadDocuments)).SingleInstance();
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
@@ -55,6 +68,8 @@ public static class Program
         builder.RegisterModule<CloudClientModule>();
         builder.RegisterModule<CloudCollaborationModule>();
         builder.RegisterModule<CloudIntegrationModule>();
+        builder.RegisterModule<ChaosLicenseModule>();
+        builder.RegisterModule<EnvisionModule>();
 
         return builder.Build();
     }
