@@ -2,6 +2,7 @@ using Autofac;
 using Avalonia;
 using Avalonia.Headless;
 using Eltador.Export.Pdf;
+using Eltador.Export.Xlsx;
 using Eltador.FileSystem;
 using Eltador.Time;
 
@@ -32,6 +33,7 @@ public static class Program
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
+        builder.RegisterType<XlsxExporter>().As<IXlsxExporter>();
 
         return builder.Build();
     }

@@ -103,21 +103,24 @@ public class XlsxExporter : IXlsxExporter
 		// Column values and styles are applied first, then rows, then single cells. A cell
 		// therefore keeps its own value and style over those of its row, and a row's over its
 		// column's. Pictures come last so they sit over finished content.
-		ExportColumns(xlWorksheet, worksheet.Columns);
-		ExportRows(xlWorksheet, worksheet.Rows);
+		// A column's cells run down to the last row the sheet uses, a row's to the last column.
+		int lastRow = worksheet.Rows.Select(r => r.Index).Concat(worksheet.Cells.Select(c => c.Row)).DefaultIfEmpty(1).Max();
+		int lastColumn = worksheet.Columns.Select(c => c.Index).Concat(worksheet.Cells.Select(c => c.Column)).DefaultIfEmpty(1).Max();
+		ExportColumns(xlWorksheet, worksheet.Columns, lastRow);
+		ExportRows(xlWorksheet, worksheet.Rows, lastColumn);
 		ExportCells(xlWorksheet, worksheet.Cells);
 		ExportPictures(xlWorksheet, worksheet.Pictures);
 	}
 
-	private static void ExportColumns(IXLWorksheet xlWorksheet, IEnumerable<XlsxColumn> columns)
+	private static void ExportColumns(IXLWorksheet xlWorksheet, IEnumerable<XlsxColumn> columns, int lastRow)
 	{
 		foreach (XlsxColumn column in columns)
 		{
-			ExportColumn(xlWorksheet, column);
+			ExportColumn(xlWorksheet, column, lastRow);
 		}
 	}
 
-	private static void ExportColumn(IXLWorksheet xlWorksheet, XlsxColumn column)
+	private static void ExportColumn(IXLWorksheet xlWorksheet, XlsxColumn column, int lastRow)
 	{
 		// ClosedXML column and row indexes are 1-based, so Index 1 is column A or the first row.
 		IXLColumn xlColumn = xlWorksheet.Column(column.Index);
@@ -132,7 +135,7 @@ public class XlsxExporter : IXlsxExporter
 		if (column.Value is {} value)
 		{
 			XLCellValue xlValue = XLCellValue.FromObject(value);
-			xlColumn.SetValue(xlValue);
+			xlColumn.Cells(1, lastRow).Value = xlValue;
 		}
 
 		if (column.Style is {} style)
@@ -141,15 +144,15 @@ public class XlsxExporter : IXlsxExporter
 		}
 	}
 
-	private static void ExportRows(IXLWorksheet xlWorksheet, IEnumerable<XlsxRow> rows)
+	private static void ExportRows(IXLWorksheet xlWorksheet, IEnumerable<XlsxRow> rows, int lastColumn)
 	{
 		foreach (XlsxRow row in rows)
 		{
-			ExportRow(xlWorksheet, row);
+			ExportRow(xlWorksheet, row, lastColumn);
 		}
 	}
 
-	private static void ExportRow(IXLWorksheet xlWorksheet, XlsxRow row)
+	private static void ExportRow(IXLWorksheet xlWorksheet, XlsxRow row, int lastColumn)
 	{
 		IXLRow xlRow = xlWorksheet.Row(row.Index);
 
@@ -161,7 +164,7 @@ public class XlsxExporter : IXlsxExporter
 		if (row.Value is {} value)
 		{
 			XLCellValue xlValue = XLCellValue.FromObject(value);
-			xlRow.SetValue(xlValue);
+			xlRow.Cells(1, lastColumn).Value = xlValue;
 		}
 
 		if (row.Style is {} style)
