@@ -16,6 +16,7 @@ using Chaos.CloudClient;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
+using Eltador.Export.Xlsx;
 using Eltador.FileSystem;
 using Eltador.RendererApi;
 using Eltador.Settings;
@@ -70,6 +71,7 @@ public static class Program
         builder.RegisterModule<CloudIntegrationModule>();
         builder.RegisterModule<ChaosLicenseModule>();
         builder.RegisterModule<EnvisionModule>();
+        builder.RegisterType<XlsxExporter>().As<IXlsxExporter>();
 
         return builder.Build();
     }
