@@ -1,6 +1,10 @@
 using Autofac;
 using Avalonia;
 using Avalonia.Headless;
+using CadHost;
+using Eltador.BuildingPerformance;
+using Eltador.Cad.Documents;
+using Eltador.Cad.EmbeddedData;
 using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
@@ -32,6 +36,10 @@ public static class Program
         builder.RegisterType<NativeFileSystemProvider>().As<IFileSystemProvider>().SingleInstance();
         builder.RegisterType<NativeDateTimeProvider>().As<IDateTimeProvider>().SingleInstance();
 
+        // Host stand-ins: the CAD program's documents and the data embedded in them.
+        builder.RegisterType<CadDocuments>().As<ICadDocuments>().SingleInstance();
+        builder.RegisterType<CadEmbeddedData>().As<ICadEmbeddedData>().SingleInstance();
+
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
         builder.RegisterModule<FeatureFlagsModule>();
@@ -40,6 +48,7 @@ public static class Program
         var featureFlags = new FeatureFlagProvider(new NativeFileSystemProvider(), logger);
         builder.RegisterInstance(featureFlags).AsImplementedInterfaces();
         builder.EnableFeatureDependentRegistrations(featureFlags);
+        builder.RegisterModule<BuildingPerformanceModule>();
 
         return builder.Build();
     }

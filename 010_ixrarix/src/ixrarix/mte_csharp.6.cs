@@ -104,6 +104,14 @@ public partial class mte_csharp {
     return (ixrarix.mte.StatusCode)ret;
   }
 
+  /// <summary>
+  /// The options parameter defaults to an empty map.
+  /// </summary>
+  public static ixrarix.mte.StatusCode run_apache(ixrarix.mte.project.DataStore store, string apache_path, ixrarix.mte.results.ResultsManager results_manager_ptr, uint results_simulation_id, ixrarix.mte.ProgressReporterBase shm, ixrarix.mte.Key model_id, string sim_folder, ixrarix.mte.SemanticVersion apache_version) {
+    using var options = new ixrarix.std.OptionsMap();
+    return run_apache(store, apache_path, results_manager_ptr, results_simulation_id, shm, model_id, sim_folder, apache_version, options);
+  }
+
   public static ixrarix.mte.StatusCode run_suncast(ixrarix.mte.project.DataStore store, string suncast_path, ixrarix.mte.ProgressReporterBase shm, ixrarix.mte.Key model_id, string sim_folder, ixrarix.mte.SemanticVersion suncast_version) {
     int ret = mte_csharpPINVOKE.run_suncast(ixrarix.mte.project.DataStore.getCPtr(store), suncast_path, ixrarix.mte.ProgressReporterBase.getCPtr(shm), (int)model_id, sim_folder, ixrarix.mte.SemanticVersion.getCPtr(suncast_version));
     if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();

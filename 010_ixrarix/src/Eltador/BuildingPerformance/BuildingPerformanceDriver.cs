@@ -6,7 +6,6 @@ using Eltador.BuildingPerformance.RoomDetection.Common;
 using Eltador.BuildingPerformance.RoomDetection.Shells;
 using Eltador.Cad.FlatWorld;
 using GlmSharp;
-using Eltador.ExtensionMethods;
 using Eltador.Integration.Extensions;
 using LibTessDotNet.Double;
 using System.Collections.Immutable;
@@ -208,7 +207,7 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
 
                         using var perf = PerfSession.Global?.StartTrace(nameof(DetectRoomsAsync));
 
-                        var (detectionResult, _) = WorldAnalyzer.DetectRooms(world, detectNonVoid: false, progress, cancellationToken);
+                        var (detectionResult, _) = WorldAnalyzer.DetectRooms(world, collectDetectionDetails: false, progress, cancellationToken);
                         // Detection with no shells throws instead of caching an empty result, so
                         // the previous cache remains in place.
                         if (detectionResult.Shells.Length == 0)
@@ -345,7 +344,7 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
             // Surfaces facing Left, Back or Down keep the tessellator's winding; the others
             // reverse the index list, which flips the triangle order so that all faces wind
             // consistently outward or inward.
-            IEnumerable<uint> tessIndices = surface.Direction is Direction.Left or Direction.Back or Direction.Down
+            IEnumerable<uint> tessIndices = surface.Direction is Direction.Left or Direction.Backward or Direction.Down
                 ? tess.Elements.Select(el => (uint)(el + verticesCount))
                 : tess.Elements.Select(el => (uint)(el + verticesCount)).Reverse();
             indices.AddRange(tessIndices);
@@ -370,17 +369,17 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
                 // result is returned without building a model.
                 if (cache.RoomIndices.IsEmpty)
                 {
-                    return new(AnalyzedWorld: default, Rooms: [], Buildings: []);
+                    return new(World: default, Rooms: [], Buildings: []);
                 }
 
-                using MteModel model = this._energyAnalyzer.BuildModel(roomsToSimulate: [.. cache.RoomIds.Select((roomId, i) =>
+                using MteModel model = this._energyAnalyzer.BuildModel(roomData: [.. cache.RoomIds.Select((roomId, i) =>
                     (roomId,
                     Index: i,
                     FloorIndex: cache.Detection.FloorIndices[i],
                     BuildingIndex: cache.Detection.BuildingIndices[i],
                     cache.Detection.Shells[i],
                     IntendedType: cache.UserAssignedRoomTypes.GetValueOrDefault(roomId)))],
-                        worldToModel: cache.Detection.Space.VoxelToMte, settings: settings, progress?.CreateRange(0, 0.3), cancellationToken: cancellationToken);
+                        voxelToMte: cache.Detection.Space.VoxelToMte, settings: settings, progress?.CreateRange(0, 0.3), cancellationToken: cancellationToken);
 
                 cancellationToken.ThrowIfCancellationRequested();
                 ISimulationResult? simulationResult = await this._energyAnalyzer.AnalyzeAsync(model, progress?.CreateRange(0.3, 0.9), cancellationToken)
@@ -398,14 +397,14 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
                 cancellationToken.ThrowIfCancellationRequested();
                 var world = new AnalyzedWorld(
                     new ValueWithBenchmarks(
-                        value: rawResult.TotalEnergy / cache.RoomFloorAreas.Sum(),
-                        benchmarks: rawResult.BenchmarkDeciles),
-                    EnergyConsumption: rawResult.TotalEnergy,
-                    PeakLoad: rawResult.TotalPeakLoad,
+                        Value: rawResult.TotalEnergy / cache.RoomFloorAreas.Sum(),
+                        BenchmarkDeciles: rawResult.BenchmarkDeciles),
+                    TotalEnergy: rawResult.TotalEnergy,
+                    PeakLoads: rawResult.TotalPeakLoad,
                     HeatingPeak: rawResult.TotalHeatingPeak,
                     CoolingPeak: rawResult.TotalCoolingPeak,
-                    CarbonEmissions: rawResult.TotalCarbonEmission,
-                    ByEndUse: new EnergyEndUse(rawResult.TotalLighting, rawResult.TotalSpaceHeating, rawResult.TotalSpaceCooling, rawResult.TotalWaterHeating, rawResult.TotalEquipment),
+                    CarbonEmission: rawResult.TotalCarbonEmission,
+                    EnergyEndUse: new EnergyEndUse(rawResult.TotalLighting, rawResult.TotalSpaceHeating, rawResult.TotalSpaceCooling, rawResult.TotalWaterHeating, rawResult.TotalEquipment),
                     HottestDay: rawResult.HottestDay, ColdestDay: rawResult.ColdestDay);
 
                 ImmutableArray<AnalyzedBuilding> analyzedBuildings = [.. rawResult.Buildings.Select(r => new AnalyzedBuilding(r.ComfortableRoomCount, r.MonthlyComfortableRoomCount))];
@@ -413,16 +412,16 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
                 // Rooms are paired with RoomFloorAreas by position, so ResultReader must return
                 // rooms in the same order they were given to BuildModel.
                 ImmutableArray<AnalyzedRoom> analyzedRooms = [.. rawResult.Rooms.Select((r, i) =>
-                    new AnalyzedRoom(HeatingPeriodHeatingLoadIntegral: r.HeatingEnergy,
-                        CoolingPeriodCoolingLoadIntegral: r.CoolingEnergy,
+                    new AnalyzedRoom(HeatingEnergy: r.HeatingEnergy,
+                        CoolingEnergy: r.CoolingEnergy,
                         PeakLoad: r.PeakLoad,
                         HeatingPeak: r.HeatingPeak,
                         CoolingPeak: r.CoolingPeak,
-                        SolarInfluxPerFloorArea: r.SolarGain / cache.RoomFloorAreas[i],
-                        InternalInfluxPerFloorArea: r.InternalGain / cache.RoomFloorAreas[i],
-                        AnnualTimeOfUnmetComfort: r.AnnualComfort,
-                        HottestDayTimeOfUnmetComfort: r.HottestDayComfort,
-                        ColdestDayTimeOfUnmetComfort: r.ColdestDayComfort))];
+                        SolarGains: r.SolarGain / cache.RoomFloorAreas[i],
+                        InternalGains: r.InternalGain / cache.RoomFloorAreas[i],
+                        AnnualComfort: r.AnnualComfort,
+                        HottestDayComfort: r.HottestDayComfort,
+                        ColdestDayComfort: r.ColdestDayComfort))];
 
                 Contract.Assert(analyzedRooms.Length == cache.RoomIds.Length);
 

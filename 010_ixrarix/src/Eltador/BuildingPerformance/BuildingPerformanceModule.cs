@@ -2,7 +2,6 @@ using Autofac;
 using Autofac.Core.Lifetime;
 using Eltador.Cad.Documents;
 using Eltador.Cad.EmbeddedData;
-using Eltador.Integration.Common.Items;
 using Eltador.Time;
 using System.Runtime.Versioning;
 

@@ -18,6 +18,12 @@ using ixrarix.mte.spatial;
 using ixrarix.mte.spatial.proxies;
 using ixrarix.std;
 using Surface = Eltador.BuildingPerformance.RoomDetection.Surface;
+using Location = ixrarix.mte.spatial.proxies.Location;
+using Model = ixrarix.mte.spatial.proxies.Model;
+using Building = ixrarix.mte.spatial.proxies.Building;
+using Space = ixrarix.mte.spatial.proxies.Space;
+using SpaceType = ixrarix.mte.spatial.proxies.SpaceType;
+using Opening = ixrarix.mte.spatial.proxies.Opening;
 
 namespace Eltador.BuildingPerformance;
 

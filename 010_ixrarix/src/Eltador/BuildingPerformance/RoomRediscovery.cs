@@ -121,7 +121,7 @@ public class RoomRediscovery : IRoomRediscovery
         {
             // Unmatched rooms get fresh IDs and join the known set; matched rooms keep their
             // stored fingerprint unchanged.
-            if (corresponding[i] == RoomId.Invalid)
+            if (!correspondingFound[i])
             {
                 corresponding[i] = new RoomId(_nextRoomId++);
                 _knownFingerprints.Add(corresponding[i], currentFingerprints[i]);
@@ -150,7 +150,7 @@ public class RoomRediscovery : IRoomRediscovery
         // Uses the highest upward-facing surface as the floor outline; MaxBy returns null when the
         // shell has none.
         var floor = shell.Surfaces
-            .Where(s => s.Direction == Direction.Top)
+            .Where(s => s.Direction == Direction.Up)
             .MaxBy(s => s.Vertices[0].z)!;
         var points = floor.Vertices.Select(v => v.xy).ToList();
         // Caps outline size so the pairwise clipping in GetIds stays bounded.

@@ -2,7 +2,6 @@ using Eltador.BuildingPerformance.RoomDetection;
 using Eltador.BuildingPerformance.RoomDetection.Serialization;
 using Eltador.Cad.Documents;
 using Eltador.Cad.EmbeddedData;
-using Eltador.Disposables;
 using Eltador.Time;
 using System.Buffers;
 using System.Buffers.Text;

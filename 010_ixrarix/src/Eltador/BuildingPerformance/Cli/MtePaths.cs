@@ -7,7 +7,7 @@ public static class MtePaths
 	public static readonly string CliWorkingDir = AppContext.BaseDirectory;
 
 	public static readonly string CliFileName =
-		Combine(CliWorkingDir, "BuildingPerformance.exe");
+		Combine(CliWorkingDir, OperatingSystem.IsWindows() ? "BuildingPerformance.exe" : "BuildingPerformance");
 
 	public static readonly string DataDirectory = Combine(CliWorkingDir, "mte_data");
 

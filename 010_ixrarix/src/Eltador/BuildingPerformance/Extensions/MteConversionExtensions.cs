@@ -3,6 +3,10 @@ using ixrarix.mte.spatial.proxies;
 
 namespace Eltador.BuildingPerformance.Extensions;
 
+// The source enums are the program's own (Eltador.BuildingPerformance), the targets the engine's.
+using Cli = Eltador.BuildingPerformance;
+using BuildingType = ixrarix.mte.spatial.proxies.BuildingType;
+
 public static class MteConversionExtensions
 {
 	/// <summary>

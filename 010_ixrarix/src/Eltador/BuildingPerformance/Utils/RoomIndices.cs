@@ -18,18 +18,18 @@ internal static class RoomIndices
 		// Each assert checks that another part exists before it is parsed; int.Parse throws on an
 		// empty or non-numeric part.
 		Contract.Assert(
-			condition: enumerator.MoveNext(), message: null,
-			field: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
+			test: enumerator.MoveNext(), message: null,
+			expression: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
 		var buildingIndex = int.Parse(guid[enumerator.Current], NumberStyles.Integer);
 
 		Contract.Assert(
-			condition: enumerator.MoveNext(), message: null,
-			field: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
+			test: enumerator.MoveNext(), message: null,
+			expression: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
 		var floorIndex = int.Parse(guid[enumerator.Current], NumberStyles.Integer);
 
 		Contract.Assert(
-			condition: enumerator.MoveNext(), message: null,
-			field: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
+			test: enumerator.MoveNext(), message: null,
+			expression: nameof(enumerator) + "." + nameof(enumerator.MoveNext) + "()");
 		var roomIndex = int.Parse(guid[enumerator.Current], NumberStyles.Integer);
 
 		return (buildingIndex, floorIndex, roomIndex);

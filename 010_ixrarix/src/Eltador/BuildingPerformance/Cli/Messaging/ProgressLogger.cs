@@ -31,6 +31,6 @@ internal class ProgressLogger
 		_nextProgress = Math.Min(msg.Progress + MinProgressDelta, 1);
 		_nextMsgTime = curTime + DebounceTime;
 
-		_logger.Log(LogLevel.Info, $"[{msg.Progress,7:P1}] Simulating");
+		_logger.Log(LogLevel.Information, $"[{msg.Progress,7:P1}] Simulating");
 	}
 }

@@ -8,6 +8,7 @@ using ixrarix.mte;
 using ixrarix.mte.logging;
 using ixrarix.mte.project;
 using ixrarix.mte.results;
+using Mte = ixrarix.mte_csharp;
 
 namespace Eltador.BuildingPerformance.Cli.Modules;
 
@@ -75,7 +76,7 @@ internal class AnalyzeCommand : ICliModule
 
 			var progressReporter = progressForwarder;
 			var status = Mte.run_apache(dataStore, string.Empty, results, 0,
-			                            progressReporter, modelId, string.Empty,
+			                            progressReporter, (Key)modelId, string.Empty,
 			                            Mte.maximum_apache_version);
 			// A non-success status is reported over IPC and exits with -1, so the parent sees a
 			// failure message and the exit code together.

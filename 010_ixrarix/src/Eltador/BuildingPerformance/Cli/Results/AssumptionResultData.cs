@@ -1,5 +1,4 @@
 using System.Text;
-using Eltador.Integration.Common.Processing;
 
 namespace Eltador.BuildingPerformance.Cli.Results;
 
@@ -98,7 +97,7 @@ public readonly struct AssumptionResultData
             // Domestic buildings always get the same pair of standards, whatever the year of
             // construction. Other buildings get one standard chosen by year range, and years after
             // 2018 all map to the last entry.
-            if (settings.BuildingType == BuildingType.Domestic)
+            if (settings.BuildingType is BuildingType.SingleFamily or BuildingType.MultiFamily)
             {
                 return ["ASHRAE 90.1 - 2018", "CIBSE TM59 (2017)"];
             }
@@ -372,7 +371,7 @@ public readonly struct AssumptionResultData
                     {
                         // A modulating or absolute profile with neither annual nor weekly data is
                         // reported the same as an Unknown profile.
-                        goto case global::ixrarix.mte.profiles.ProfileType.Unknown;
+                        return "Unknown";
                     }
 
                     using var weeklyProfile = groupProfile.weekly_data.value();

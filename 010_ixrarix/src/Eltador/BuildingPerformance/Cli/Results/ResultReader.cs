@@ -162,6 +162,13 @@ public static class ResultReader
         return (index, WattToKilowatt(max));
     }
 
+    private static (int Index, double Max) GetTotalPeakLoad(VariableGroupResult group)
+    {
+        var (index, max) = group.Peak;
+
+        return (index, WattToKilowatt(max));
+    }
+
     /// <summary>
     /// Each day is rated by its mean dry-bulb temperature. On ties the earliest day wins because
     /// the comparisons are strict. With no daily ranges both results are default(Range).

@@ -151,7 +151,7 @@ public readonly struct SimulationResultData
 			using var roomsInfo = new ixrarix.std.ModelSpaceInfoArray();
 			// If the space info is not available, there are no rooms, and so no floors, buildings
 			// or room and system variables.
-			if (!results.get_all_space_info(spa: 0, roomsInfo))
+			if (!results.get_all_space_info(simulation_id: 0, roomsInfo))
 			{
 				return [];
 			}
@@ -245,9 +245,9 @@ public readonly struct SimulationResultData
 
 			var found = variable.Group switch
 			{
-				ResultVariableGroup.Global => results.get_results(spa: 0, variable.Path, result),
-				ResultVariableGroup.Space => results.get_space_results(spa: 0, variable.Scope, variable.Path, result),
-				ResultVariableGroup.System => results.get_results(spa: 0, variable.Path.Replace("*", variable.Scope), result),
+				ResultVariableGroup.Global => results.get_results(simulation_id: 0, variable.Path, result),
+				ResultVariableGroup.Space => results.get_space_results(simulation_id: 0, variable.Scope, variable.Path, result),
+				ResultVariableGroup.System => results.get_results(simulation_id: 0, variable.Path.Replace("*", variable.Scope), result),
 				_ => throw new ArgumentOutOfRangeException(),
 			};
 
