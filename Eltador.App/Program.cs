@@ -90,9 +90,13 @@ public static class Program
         {
             if (Application.Current is not null)
                 return;
+            // The setup installs Avalonia's dispatcher context on this thread, which nothing runs here;
+            // the caller keeps its own, so its awaits still resume.
+            var context = SynchronizationContext.Current;
             AppBuilder.Configure<Application>()
                 .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = true })
                 .SetupWithoutStarting();
+            SynchronizationContext.SetSynchronizationContext(context);
         }
     }
 }
