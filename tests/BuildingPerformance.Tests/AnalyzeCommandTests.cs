@@ -1,0 +1,42 @@
+using System.Diagnostics;
+using Eltador.App;
+using Eltador.BuildingPerformance.Cli;
+using Xunit;
+
+namespace BuildingPerformance.Tests;
+
+public class AnalyzeCommandTests
+{
+    [Fact]
+    public async Task The_analyze_command_line_ends_at_the_licence_check_and_the_parent_sees_the_failure()
+    {
+        using var container = Program.BuildContainer();
+        var project = Directory.CreateTempSubdirectory("bp-project").FullName;
+        try
+        {
+            var start = new ProcessStartInfo(MtePaths.CliFileName, ["analyze", "--model", "1", "--project", project])
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            using (var process = Process.Start(start)!)
+            {
+                var output = process.StandardOutput.ReadToEndAsync();
+                var error = await process.StandardError.ReadToEndAsync();
+                await process.WaitForExitAsync();
+                Assert.Equal(1, process.ExitCode);
+                Assert.Equal("[]", (await output).Trim());
+                Assert.Contains("set_client_bundle", error);
+            }
+
+            var result = await MteCli.ExecuteAsync($"analyze --model=1 --project=\"{project}\"");
+            Assert.False(result.Result);
+            Assert.Contains("exit code: 1", result.Message);
+            Assert.False(File.Exists(MtePaths.GetResultPath(project)));
+        }
+        finally
+        {
+            Directory.Delete(project, true);
+        }
+    }
+}

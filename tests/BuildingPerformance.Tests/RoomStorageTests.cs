@@ -1,0 +1,79 @@
+using System.Collections.Immutable;
+using Autofac;
+using Eltador.App;
+using Eltador.BuildingPerformance;
+using Eltador.Time;
+using GlmSharp;
+using Xunit;
+
+namespace BuildingPerformance.Tests;
+
+public class RoomStorageTests
+{
+    private sealed class Clock : IDateTimeProvider
+    {
+        public DateTime UtcNow { get; set; } = new(2026, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+    }
+
+    [Fact]
+    public async Task Renamed_rooms_are_stored_and_a_change_by_another_writer_is_reported()
+    {
+        using var container = Program.BuildContainer();
+        using var scope = container.BeginLifetimeScope();
+        var driver = scope.Resolve<IBuildingPerformanceDriver>();
+        var changes = new List<RoomConfigUpdate>();
+        driver.RoomConfigsChanged += (_, updates) => changes.AddRange(updates);
+        var rooms = (await driver.DetectRoomsAsync(Worlds.Boxes((new vec3(0, 0, 0), new vec3(5, 3, 4)), (new vec3(5, 0, 0), new vec3(9, 3, 4))), new Progress<double>())).Rooms;
+
+        await driver.UpdateRoomConfigsAsync([new RoomConfigUpdate(rooms[0].Id, "Kitchen", RoomType.Kitchen)]);
+        Assert.Empty(changes); // its own write is not echoed back
+        var stored = container.Resolve<IWorldAnalysisStorage>().GetRoomDetectionObjects().Rooms[rooms[0].Id];
+        Assert.Equal(("Kitchen", RoomType.Kitchen), (stored.Name, stored.Type));
+
+        // Another writer on the same document (here a second driver) renames the other room.
+        using (var other = container.BeginLifetimeScope())
+            await other.Resolve<IBuildingPerformanceDriver>().UpdateRoomConfigsAsync([new RoomConfigUpdate(rooms[1].Id, "Bath", RoomType.Bathroom)]);
+        Assert.Equal([new RoomConfigUpdate(rooms[1].Id, "Bath", RoomType.Bathroom)], changes);
+        Assert.True(driver.RoomDetectionRunRequired);
+
+        var again = await driver.DetectRoomsAsync(Worlds.Boxes((new vec3(0, 0, 0), new vec3(5, 3, 4)), (new vec3(5, 0, 0), new vec3(9, 3, 4))), new Progress<double>());
+        Assert.Equal(["Kitchen", "Bath"], again.Rooms.Select(r => r.Name));
+        Assert.Equal([RoomType.Kitchen, RoomType.Bathroom], again.Rooms.Select(r => r.Type));
+    }
+
+    [Fact]
+    public async Task Buildings_no_longer_detected_become_zombies_and_old_ones_go_over_the_limit()
+    {
+        var clock = new Clock();
+        using var container = Program.BuildContainer();
+        using var scope = container.BeginLifetimeScope(b => b.RegisterInstance<IDateTimeProvider>(clock));
+        var storage = scope.Resolve<IWorldAnalysisStorage>();
+        PersistentBuildingData Building(long id) => new(new BuildingId(id), $"B{id}", new BuildingFingerprint([new FloorId(id)]));
+
+        // 102 buildings against a limit of 100; then only the first is detected, the others turn stale.
+        await storage.UpdateDetectedRoomsAsync([], [], [.. Enumerable.Range(1, 102).Select(i => Building(i))]);
+        await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        clock.UtcNow += TimeSpan.FromDays(29);
+        await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        Assert.Equal(102, storage.GetRoomDetectionObjects().Buildings.Count);
+
+        // Past 30 days the stale ones above the limit are deleted; the detected one stays.
+        clock.UtcNow += TimeSpan.FromDays(2);
+        await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        var buildings = storage.GetRoomDetectionObjects().Buildings;
+        Assert.Equal(100, buildings.Count);
+        Assert.Contains(new BuildingId(1), buildings.Keys);
+    }
+
+    [Fact]
+    public async Task A_detection_with_a_too_long_name_is_refused_whole()
+    {
+        using var container = Program.BuildContainer();
+        var storage = container.Resolve<IWorldAnalysisStorage>();
+        var fingerprint = new RoomFingerprint([new dvec2(0, 0), new dvec2(1, 0), new dvec2(1, 1)], 0, dvec3.Zero);
+
+        await Assert.ThrowsAsync<WorldAnalysisStoreException>(() => storage.UpdateDetectedRoomsAsync(
+            [new PersistentRoomData(new RoomId(1), "Hall", null, fingerprint), new PersistentRoomData(new RoomId(2), new string('x', 2049), null, fingerprint)], [], []));
+        Assert.Empty(storage.GetRoomDetectionObjects().Rooms);
+    }
+}
