@@ -1,25 +1,27 @@
 using Autofac;
 using Avalonia;
 using Avalonia.Headless;
-using Eltador.Accounts;
+using CadHost;
+using Chaos.CloudClient;
 using Chaos.CloudCollaboration;
 using Chaos.CloudIntegration;
-using Chaos.Envision;
-using CadHost;
-using Eltador.Cad;
-using Eltador.Cad.Documents;
-using Eltador.License;
-using Eltador.Registry;
-using Eltador.SystemInformation;
 using Chaos.Cosmos.Client;
-using Chaos.CloudClient;
+using Chaos.Envision;
+using Eltador.Accounts;
+using Eltador.Cad;
+using Eltador.BuildingPerformance;
+using Eltador.Cad.Documents;
+using Eltador.Cad.EmbeddedData;
 using Eltador.Export.Pdf;
+using Eltador.Export.Xlsx;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
-using Eltador.Export.Xlsx;
 using Eltador.FileSystem;
+using Eltador.License;
+using Eltador.Registry;
 using Eltador.RendererApi;
 using Eltador.Settings;
+using Eltador.SystemInformation;
 using Eltador.Time;
 
 namespace Eltador.App;
@@ -49,9 +51,11 @@ public static class Program
         builder.RegisterType<SystemInfoProvider>().As<ISystemInfoProvider>().SingleInstance();
         builder.RegisterType<SystemInformationProvider>().As<ISystemInformationProvider>().SingleInstance();
         builder.RegisterType<RegistryProvider>().As<IRegistryProvider>().SingleInstance();
-        // Host stand-ins the licence part reads: the CAD program's environment and documents.
+
+        // Host stand-ins: the CAD program's environment, its documents and the data embedded in them.
         builder.RegisterType<CadEnvironment>().As<ICadEnvironment>().SingleInstance();
-        builder.RegisterType<CadDocuments>().As<ICadDocuments>().IfNotRegistered(typeof(ICadDocuments)).SingleInstance();
+        builder.RegisterType<CadDocuments>().As<ICadDocuments>().SingleInstance();
+        builder.RegisterType<CadEmbeddedData>().As<ICadEmbeddedData>().SingleInstance();
 
         // Parts.
         builder.RegisterModule<ExportPdfModule>();
@@ -72,6 +76,7 @@ public static class Program
         builder.RegisterModule<ChaosLicenseModule>();
         builder.RegisterModule<EnvisionModule>();
         builder.RegisterType<XlsxExporter>().As<IXlsxExporter>();
+        builder.RegisterModule<BuildingPerformanceModule>();
 
         return builder.Build();
     }
