@@ -49,7 +49,64 @@ internal static class MteEngine {
     // No licence bundle is accepted: the licence check stays in force.
     ["set_client_bundle__SWIG_0"] = _ => false,
     ["set_client_bundle__SWIG_1"] = _ => false,
+    ["init_logging_ex"] = a => {
+      globals.Fields["appender"] = In(a[0]);
+      return globals.Fields["level"] = a[1];
+    },
+    ["create_project__SWIG_0"] = a => MteProject.Create((string)a[0]!),
+    ["open_project"] = a => MteProject.Open((string)a[0]!),
+    ["close_project"] = MteProject.Close,
+    ["mte_project_DataStore_is_valid"] = a => In(a[0]) is MteObject store && store.Fields.ContainsKey("path"),
+    ["find_nearest_weatherfile__SWIG_1"] = MteSimulation.NearestWeatherFile,
+    ["calculate_ashrae_climatezone"] = MteSimulation.ClimateZone,
+    ["select_carbon_emission_region"] = MteSimulation.SelectCarbonRegion,
+    ["benchmark_data"] = MteSimulation.Benchmark,
+    ["mte_spatial_ConfigBuilder_for_building_type"] = a => MteProject.ForType(a, ((mte.spatial.proxies.BuildingType)Convert.ToInt32(a[1])).ToString(), true),
+    ["mte_spatial_ConfigBuilder_for_space_use_type"] = a => MteProject.ForType(a, ((mte.spatial.proxies.SpaceUseType)Convert.ToInt32(a[1])).ToString(), false),
+    ["mte_spatial_ConfigBuilder_with_glazing_frame_percentage"] = a => Also((MteObject)In(a[0])!, b => b.Fields["frame"] = a[1]),
+    ["mte_spatial_ConfigBuilder_with_constructions"] = MteProject.WithConstructions,
+    ["mte_spatial_ConfigBuilder_result"] = MteProject.Result,
+    ["mte_spatial_ConfigBuilder_bad_state"] = a => ((MteObject)In(a[0])!).Fields.ContainsKey("error"),
+    ["mte_spatial_ConfigBuilder_last_error"] = a => ((MteObject)In(a[0])!).Fields.GetValueOrDefault("error"),
+    ["mte_spatial_ConfigBuilder_reset"] = MteProject.Reset,
+    ["mte_spatial_ModelBuilder_begin_model"] = MteProject.BeginModel,
+    ["mte_spatial_ModelBuilder_begin_building"] = a => MteProject.Begin(a, "model", "building"),
+    ["mte_spatial_ModelBuilder_begin_space"] = a => MteProject.Begin(a, "building", "space"),
+    ["mte_spatial_ModelBuilder_add_surface"] = MteProject.AddSurface,
+    ["mte_spatial_ModelBuilder_cut_hole"] = a => MteProject.AddToSurface(a, "holes"),
+    ["mte_spatial_ModelBuilder_add_opening"] = a => MteProject.AddToSurface(a, "openings"),
+    ["mte_spatial_ModelBuilder_add_hollow"] = a => MteProject.Hollow(a, true),
+    ["mte_spatial_ModelBuilder_end_hollow"] = a => MteProject.Hollow(a, false),
+    ["mte_spatial_ModelBuilder_build_space"] = a => MteProject.Build(a, "space", "building"),
+    ["mte_spatial_ModelBuilder_build_building"] = a => MteProject.Build(a, "building", "model"),
+    ["mte_spatial_ModelBuilder_build_model"] = MteProject.BuildModel,
+    ["mte_project_DataStore_get_location"] = MteProject.Location,
+    ["get_model_summary"] = MteProject.Summary,
+    ["mte_project_DataStore_get_construction"] = MteProject.Construction,
+    ["get_uvalue__SWIG_0"] = a => ((MteObject)In(a[0])!).Fields["uvalue"],
+    ["mte_project_DataStore_get_apache_systems_for_space"] = MteProject.Systems,
+    ["mte_project_DataStore_get_thermal_space_data"] = MteProject.ThermalData,
+    ["mte_project_DataStore_get_internal_gain"] = MteProject.InternalGain,
+    ["mte_project_DataStore_get_air_exchange"] = MteProject.AirExchange,
+    ["mte_project_DataStore_get_group_profile"] = MteProject.GroupProfile,
+    ["mte_project_DataStore_get_daily_profile"] = MteProject.DailyProfile,
+    ["run_apache__SWIG_1"] = MteSimulation.RunApache,
+    ["mte_results_ResultsManager_add_request_variable"] = MteSimulation.RequestVariable,
+    ["mte_results_ResultsManager_load_results_file__SWIG_0"] = MteSimulation.LoadResults,
+    ["mte_results_ResultsManager_get_all_space_info"] = MteSimulation.SpaceInfo,
+    ["mte_results_ResultsManager_get_results__SWIG_1"] = a => MteSimulation.Output(a, (string)a[2]!),
+    ["mte_results_ResultsManager_get_space_results__SWIG_3"] = a => MteSimulation.Output(a, a[2] + "\n" + a[3]),
   };
+
+  internal static MteObject Globals => globals;
+
+  /// <summary>Writes a log record to the appender that init_logging_ex set, through its director.</summary>
+  internal static void Log(mte.logging.Severity severity, string message) {
+    if ((int)severity <= Convert.ToInt32(globals.Fields.GetValueOrDefault("level") ?? 0)
+        && (globals.Fields.GetValueOrDefault("appender") as MteObject)?.Fields.GetValueOrDefault("director0")
+        is mte.logging.ILogAppender.SwigDelegateILogAppender_0 write)
+      write((int)severity, message);
+  }
 
   internal static IntPtr Register(object o) {
     lock (handles) {
@@ -63,7 +120,7 @@ internal static class MteEngine {
     lock (handles) return handles.TryGetValue(h, out var o) ? o : null;
   }
 
-  static object? In(object? arg) => arg is HandleRef r ? Resolve(r.Handle) : arg;
+  internal static object? In(object? arg) => arg is HandleRef r ? Resolve(r.Handle) : arg;
 
   internal static object? CopyOf(object? v) => v is MteObject o ? o.Copy() : v;
 
@@ -212,7 +269,7 @@ internal static class MteEngine {
     }
   }
 
-  static MteObject Also(MteObject o, Action<MteObject> init) {
+  internal static MteObject Also(MteObject o, Action<MteObject> init) {
     init(o);
     return o;
   }

@@ -51,12 +51,15 @@ public readonly struct AssumptionResultData
             global::ixrarix.std.SpaceSummaryVector spaceSummaries,
             ILogger logger)
         {
-            // One room entry per space summary, in the same order.
+            // One room entry per space summary, ordered by room index like the simulation rooms,
+            // which SimulationResult pairs with these by position.
             var result = new AssumptionRoomData[spaceSummaries.Count];
+            var order = Enumerable.Range(0, result.Length)
+                .OrderBy(i => Utils.RoomIndices.Parse(spaceSummaries[i].import_id).RoomIndex).ToArray();
 
             for (var i = 0; i < result.Length; i++)
             {
-                var spaceSummary = spaceSummaries[i];
+                var spaceSummary = spaceSummaries[order[i]];
                 var thermalData = mte.get_thermal_space_data(spaceSummary.mte_id);
                 var heatingSetting = GetThermalSettings(thermalData.heating);
                 var coolingSetting = GetThermalSettings(thermalData.cooling);
