@@ -163,7 +163,8 @@ internal static class MteProject {
   }
 
   internal static object? Reset(object?[] a) {
-    O(a[0]).Fields.Clear();
+    var b = O(a[0]);
+    foreach (var key in b.Fields.Keys.Where(k => k != "arg0").ToList()) b.Fields.Remove(key);
     return null;
   }
 
@@ -316,8 +317,12 @@ internal static class MteProject {
     return null;
   }
 
-  /// <summary>The spaces of a model with what the engine derives from them.</summary>
-  internal static List<MteSpace> Spaces(MteObject model) {
+  static readonly System.Runtime.CompilerServices.ConditionalWeakTable<MteObject, List<MteSpace>> derived = new();
+
+  /// <summary>The spaces of a built model with what the engine derives from them.</summary>
+  internal static List<MteSpace> Spaces(MteObject model) => derived.GetValue(model, Derive);
+
+  static List<MteSpace> Derive(MteObject model) {
     var spaces = model.Items.Cast<MteObject>().SelectMany(b => b.Items.Cast<MteObject>()).ToList();
     var faces = spaces.Select(Faces).ToList();
     for (int i = 0; i < spaces.Count; i++)
