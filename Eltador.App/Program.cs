@@ -5,6 +5,8 @@ using Eltador.Export.Pdf;
 using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
 using Eltador.FileSystem;
+using Eltador.RendererApi;
+using Eltador.Settings;
 using Eltador.Time;
 
 namespace Eltador.App;
@@ -40,6 +42,9 @@ public static class Program
         var featureFlags = new FeatureFlagProvider(new NativeFileSystemProvider(), logger);
         builder.RegisterInstance(featureFlags).AsImplementedInterfaces();
         builder.EnableFeatureDependentRegistrations(featureFlags);
+        builder.RegisterModule<SettingsModule>();
+        // The renderer stand-in serves as the application's renderer instance.
+        builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
 
         return builder.Build();
     }
