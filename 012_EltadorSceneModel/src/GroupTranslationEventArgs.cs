@@ -29,7 +29,7 @@ public class GroupTranslationEventArgs : ObservableEventArgs<vec3>
 		{
 			// Example: totals (1,0,0) then (3,0,0) move each item by (2,0,0) on the second call.
 			var newTransform = mat4.Translate(delta) * item.WorldTransform;
-			item.ApplyRendererTransform(newTransform, useUndo: true);
+			item.ApplyRendererTransform(newTransform, recurse: true);
 		}
 	}
 

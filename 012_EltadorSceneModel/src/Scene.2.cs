@@ -141,7 +141,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
     {
         var instanceCount = 0U;
         // Without an active scene, instanceCount stays 0 and the method reports no placeholders.
-        IfActiveScene(() => instanceCount = EltadorProxy.GetInstanceCount());
+        IfActiveScene(proxy => instanceCount = proxy.GetInstanceCount());
         return instanceCount > 0;
     }
 
@@ -550,7 +550,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
         {
             return item switch
             {
-                SingleLightItem light => new ModelEntityId(_modelRendererIds[light.ModelInstance.LightBase], 0),
+                SingleLightItem light => new ModelEntityId(light.RendererInstanceID!.Value, 0),
 
                 // NOTE: RendererInstanceID is set as fact of deploying to the renderer, i.e. we will also have a modelRendererId for it
                 // On the other hand, modelRendererIds can also have entries for models that are not Placeholders (at least prior to the entity type cleanup)
@@ -614,7 +614,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 // Remove every currently live member from the renderer group. entityResults is
                 // filled by the call in the same order as the items passed, which is why the Zip
                 // below pairs results with _groupTranslationLiveItems by position.
-                entityGroupApi.RemovePlaceholderInstancesFromEntityGroup(GroupTranslationGroupId, _groupTranslationLiveItems.Select(ToModelEntityId), ref entityResults);
+                entityGroupApi.RemovePlaceholderInstancesFromEntityGroup(GroupTranslationGroupId, _groupTranslationLiveItems.Select(ToModelEntityId), out entityResults);
                 var failedToRemove = entityResults.Zip(_groupTranslationLiveItems).Where(t => t.First != EltadorResult.Success).ToArray();
                 if (failedToRemove.Length > 0)
                 {
@@ -643,7 +643,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             // Due to how the renderer API deals with group membership (removes from old group automatically), we can safely treat undeploy events
             // as implicitly canceling items. Currently we don't undeploy entities from the group translation group, so this is currently a moot point.
             EltadorResult[] entityResults = null!;
-            entityGroupApi.AddPlaceholderInstancesToEntityGroup(GroupTranslationGroupId, itemsToAdd.Select(ToModelEntityId), ref entityResults);
+            entityGroupApi.AddPlaceholderInstancesToEntityGroup(GroupTranslationGroupId, itemsToAdd.Select(ToModelEntityId), out entityResults);
             var failedToAdd = entityResults.Zip(itemsToAdd).Where(t => t.First != EltadorResult.Success).ToArray();
             if (failedToAdd.Length > 0)
             {

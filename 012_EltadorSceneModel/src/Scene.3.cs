@@ -4,8 +4,8 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using Eltador.RendererApi;
-using Eltador.RendererApi.EltadorPlugin;
 using GlmSharp;
+using ImmutableCollections;
 
 namespace Eltador.SceneModel;
 
@@ -294,6 +294,11 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             // Assumes every light passed here has a renderer instance id; a null one throws.
             return item.RendererInstanceID!.Value;
         }
+
+        void ApplyStatus(IconStatus status)
+        {
+            errors.AddRange(ApplyIconEffects(lookup[true], status));
+        }
     }
 
     private ModelEntityId VisualSceneItemToEntity(VisualSceneItem item)
@@ -365,9 +370,9 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
     }
 
     /// <summary>
-    /// A drag selection starts only on the background. Starting a new one fails the previous one
-    /// with a cancellation. Updates replace the selected set, and only a Completed event for
-    /// LightInteractive ends the drag.
+    /// A drag selection starts with the geometry callback, the first one registered. Starting a new
+    /// one fails the previous one with a cancellation. Updates replace the selected set of their
+    /// entity type, and only a Completed event for lights, the last one registered, ends the drag.
     /// </summary>
     private void OnDragSelectionUpdated(SceneEntityType entityType, ScreenAreaSelectionEvent selectionEvent, ImmutableArray<InteractiveSceneItem> items)
     {
@@ -375,7 +380,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
         switch (selectionEvent)
         {
             case ScreenAreaSelectionEvent.Started:
-                if (entityType == SceneEntityType.Background)
+                if (entityType == SceneEntityType.Geometry)
                 {
                     _dragSelectEvent?.OnError(
                         new SceneModelCancellationException("A new drag select has begun.").WithCapturedStack());
@@ -388,8 +393,8 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 {
                     // The disposable from the override covers the change of the selected items.
                     using var _ = OnDragSelectionUpdateReceived(_dragSelectEvent);
-                    _dragSelectEvent.SelectedItems = [..items];
-                    if (entityType == SceneEntityType.LightInteractive)
+                    AddToSelection(entityType, items);
+                    if (entityType == SceneEntityType.Light)
                     {
                         _dragSelectEvent.OnCompleted();
 
@@ -405,7 +410,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 if (_dragSelectEvent is not null)
                 {
                     using var _ = OnDragSelectionUpdateReceived(_dragSelectEvent);
-                    _dragSelectEvent.SelectedItems = [..items];
+                    AddToSelection(entityType, items);
                 }
                 break;
             default:
@@ -470,7 +475,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                         _placeholderTransformationEvent = null;
                         Task.Run(() =>
                         {
-                            capturedEvent.OnNext(capturedEvent.LastTransform!.Value);
+                            capturedEvent.OnNext(capturedEvent.CurrentTransform);
                             capturedEvent.OnCompleted();
                         });
                     }

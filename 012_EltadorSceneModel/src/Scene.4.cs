@@ -199,54 +199,52 @@ namespace Eltador.SceneModel
 
         private RendererApi.ModelEntityId EntityIDForItem(VisualSceneItem item) => new RendererApi.ModelEntityId(_modelRendererIds[LiveModelKey(item)], item.RendererInstanceID!.Value);
 
-        internal static Eltador.RendererApi.SceneEntityType SceneEntityType(SingleLightItem item) => Eltador.RendererApi.SceneEntityType.Light;
-
-        private void AddToSelection(ref EltadorOnRendererDragSelectionTask.Result result)
+        private void AddToSelection(SceneEntityType entityType, ImmutableArray<InteractiveSceneItem> items)
         {
-            switch (result.entityType)
+            switch (entityType)
             {
                 case RendererApi.SceneEntityType.Model:
-                    SelectionUpdate(ref _dragSelectEvent.SelectedRenderModels, ref result);
+                    SelectionUpdate(ref _dragSelectEvent!.SelectedRenderModels, items);
                     break;
                 case RendererApi.SceneEntityType.Placeholder:
-                    SelectionUpdate(ref _dragSelectEvent.SelectedPlaceholders, ref result);
+                    SelectionUpdate(ref _dragSelectEvent!.SelectedPlaceholders, items);
                     break;
                 case RendererApi.SceneEntityType.Light:
-                    SelectionUpdate(ref _dragSelectEvent.SelectedLights, ref result);
+                    SelectionUpdate(ref _dragSelectEvent!.SelectedLights, items);
                     break;
             }
             // A change event is raised only for light results. Model and placeholder results just
             // update their stored arrays.
-            if (result.entityType == RendererApi.SceneEntityType.Light)
+            if (entityType == RendererApi.SceneEntityType.Light)
             {
-                _dragSelectEvent.OnNext(new DragLightSelectionEventArgs<InteractiveSceneItem>(_dragSelectEvent.SelectedItems.ToList()));
+                _dragSelectEvent!.OnNext(_dragSelectEvent.SelectedItems.ToList());
             }
         }
 
-        private void SelectionUpdate<T>(ref ImmutableArray<T> previousItems, ref EltadorOnRendererDragSelectionTask.Result result) where T : InteractiveSceneItem
+        private void SelectionUpdate<T>(ref ImmutableArray<T> previousItems, ImmutableArray<InteractiveSceneItem> items) where T : InteractiveSceneItem
         {
             // Set difference by item equality. For previous {A,B} and new {B,C}, A gets false, C
             // gets true and B is left alone.
-            foreach (var item in previousItems.Except(result.items))
+            foreach (var item in previousItems.Except(items))
             {
                 item.OnRendererDragBoundsUpdate(false);
             }
 
-            foreach (var item in result.items.Except(previousItems))
+            foreach (var item in items.Except(previousItems))
             {
                 item.OnRendererDragBoundsUpdate(true);
             }
 
             // AsImmutableArray wraps the array without copying. This is sound here because ToArray
             // makes a fresh array that nothing else holds.
-            previousItems = ImmutableCollectionsMarshal.AsImmutableArray(result.items.Cast<T>().ToArray());
+            previousItems = ImmutableCollectionsMarshal.AsImmutableArray(items.Cast<T>().ToArray());
         }
 
         private record struct ModelInstance(VisualSceneItem Item, object ModelKey, glm.mat4 Transform, PlaceholderInstanceMaterial PlaceholderMaterial, bool IsVisible);
 
-        private record struct SoundInstance(SoundSceneItem Item, double Volume, double MinDist, double MaxDist, string SoundFile, glm.mat4 Transform);
+        private record SoundInstance(SoundSceneItem Item, double Volume, double MinDist, double MaxDist, string SoundFile, glm.mat4 Transform);
 
-        private record struct LightsInstance(ILightsProvider Item, object LightsKey, glm.mat4 Transform);
+        private record LightsInstance(ILightsProvider Item, object LightsKey, glm.mat4 Transform);
 
         private record DefaultMaterialWrapper : Material
         {

@@ -18,7 +18,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
         public readonly object InstanceUpdateLock = new();
         public UpdateSuppressState UpdateSuppressState { get; } = new();
 
-        public Queue<(Task Task, Scene? UpdatedScene)> UpdateQueue { get; } = new();
+        public Queue<(Task task, Scene? scene)> UpdateQueue { get; } = new();
 
         public Scene? ActiveScene
         {
@@ -222,6 +222,11 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 _disposeInteractionCallbacks = null;
             }
         }
+
+        /// <summary>
+        /// The number of placeholder instances the renderer holds for the active scene.
+        /// </summary>
+        public uint GetInstanceCount() => _activeScene!.GetPlaceholderInstanceCount().GetAwaiter().GetResult();
 
         /// <summary>
         /// Renderer callbacks are dropped when no scene is active, and every exception from a scene

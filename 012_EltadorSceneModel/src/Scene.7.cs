@@ -272,7 +272,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                     this.OnError(new SoundException(added.Item, $"Could not add sound source '{added.Item.Name}' to renderer: {result}"));
                 } else {
                     this._changes |= RendererUpdateCategories.Sounds;
-                    this._changedObjects.Add(added);
+                    this._changedObjects.Add(added.Item);
                     added.Item.RendererInstanceID = (uint)id;
                     this._scene._soundInstances[added.Item] = added;
                 }
@@ -285,7 +285,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                     this.OnError(new SoundException(updated.Item, $"Could not update sound source '{updated.Item.Name}' in renderer: {result}"));
                 } else {
                     this._changes |= RendererUpdateCategories.Sounds;
-                    this._changedObjects.Add(updated);
+                    this._changedObjects.Add(updated.Item);
                     this._scene._soundInstances[updated.Item] = updated;
                 }
             }

@@ -7,8 +7,6 @@ using System.Runtime.CompilerServices;
 
 namespace Eltador.SceneModel;
 
-using ThreeD = Eltador.RendererApi.IEltadorThreeDApi;
-
 public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposable
 {
     partial class UpdateJob

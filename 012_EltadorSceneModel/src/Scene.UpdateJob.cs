@@ -20,7 +20,7 @@ namespace Eltador.SceneModel
 
 				if(_effectsAvailable)
 				{
-					_scene.UpdateItemEffectsInternal(propertyUpdated: null,
+					_scene.UpdateItemEffectsInternal(effect: null,
 						oldInstances.GroupBy(
 							kvp => GetSceneEntityType(_scene._modelTypes[kvp.Value.ModelKey]),
 							kvp => kvp.Value.Item

@@ -568,8 +568,8 @@ namespace Eltador.SceneModel
                                             var other => throw new NotImplementedException()
                                         };
                                         break;
-                                    case var type when type != GetSceneEntityType(item.Model!.Key):
-                                        throw new ArgumentException($"Cannot query bounding boxes for different types of items at the same time. Expected a {type}, got an {item.Model!.GetType().Name}.", nameof(items));
+                                    case var type when type != GetSceneEntityType(LiveModelKey(item)):
+                                        throw new ArgumentException($"Cannot query bounding boxes for different types of items at the same time. Expected a {type}, got an {_models[LiveModelKey(item)].GetType().Name}.", nameof(items));
                                 }
                                 // Items without a renderer instance are left out of the request
                                 // without an error.

@@ -105,7 +105,7 @@ namespace Eltador.SceneModel
                     {
                         // Children are moved by the inverse delta and not recursed further;
                         // recurse: false limits the update to direct children.
-                        ApplyRendererTransform(transform.Inverse * item.WorldTransform, recurse: false);
+                        (item as VisualSceneItem)?.ApplyRendererTransform(transform.Inverse * item.WorldTransform, recurse: false);
                     }
                 }
             }

@@ -2,7 +2,7 @@
 // instance attached to a running one shares that one's records.
 namespace Eltador.RendererApi;
 
-public class EltadorInstance : IEltadorInstance
+public partial class EltadorInstance : IEltadorInstance
 {
     private readonly IEltadorApiNative _nativeApi;
 

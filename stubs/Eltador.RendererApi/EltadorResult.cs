@@ -5,4 +5,14 @@ public enum EltadorResult
 {
     Success = 0,
     InvalidId,
+    Ok = Success,
+    kOk = Success,
+    OkWithWarnings,
+    Pending,
+    kObjectDoesNotExist,
+    ErrObjectNotExisting = kObjectDoesNotExist,
+    ErrSoundSourceNotExisting,
+    EntityGroupIdInUse,
+    DragSelectNotActive,
+    EntityAlreadyRemoved,
 }

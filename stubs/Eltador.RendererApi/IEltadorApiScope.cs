@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace Eltador.RendererApi;
 
-public interface IEltadorApiScope : IDisposable
+public partial interface IEltadorApiScope : IDisposable
 {
     bool TryGetSettingsApi([NotNullWhen(true)] out IEltadorSettingsApi? api);
     bool TryGetCameraApi(out IEltadorCameraApi api);
@@ -14,7 +14,7 @@ public interface IEltadorApiScope : IDisposable
     IEltadorUtilitiesApi GetUtilitiesApi();
 }
 
-internal sealed class EltadorApiScope(EltadorInstance instance) : IEltadorApiScope
+internal sealed partial class EltadorApiScope(EltadorInstance instance) : IEltadorApiScope
 {
     public bool TryGetSettingsApi([NotNullWhen(true)] out IEltadorSettingsApi? api) => Get(instance.Settings, out api);
     public bool TryGetCameraApi(out IEltadorCameraApi api) => Get(instance.Camera, out api);

@@ -15,6 +15,8 @@ public struct vec2 : IEquatable<vec2>
         this.y = y;
     }
 
+    public static bool operator ==(vec2 a, vec2 b) => a.Equals(b);
+    public static bool operator !=(vec2 a, vec2 b) => !a.Equals(b);
     public bool Equals(vec2 other) => x.Equals(other.x) && y.Equals(other.y);
     public override bool Equals(object? obj) => obj is vec2 v && Equals(v);
     public override int GetHashCode() => HashCode.Combine(x, y);

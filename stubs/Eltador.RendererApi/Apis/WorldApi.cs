@@ -4,7 +4,7 @@ using static Eltador.RendererApi.EltadorAPI;
 
 namespace Eltador.RendererApi;
 
-public interface IEltadorWorldApi
+public partial interface IEltadorWorldApi
 {
     EltadorResult AddLight(uint lightId, ref LightParams light);
 
@@ -13,7 +13,7 @@ public interface IEltadorWorldApi
     EltadorResult UpdateWorld(object? updateParams);
 }
 
-public sealed class EltadorWorldApi : IEltadorWorldApi
+public sealed partial class EltadorWorldApi : IEltadorWorldApi
 {
     private int _updates;
 

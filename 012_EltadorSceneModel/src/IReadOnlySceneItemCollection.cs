@@ -1,0 +1,5 @@
+namespace Eltador.SceneModel;
+
+public interface IReadOnlySceneItemCollection : IReadOnlyList<SceneItem>
+{
+}
