@@ -6,6 +6,7 @@ using Eltador.FeatureFlags;
 using Eltador.FeatureFlags.Extensions;
 using Eltador.FileSystem;
 using Eltador.RendererApi;
+using Eltador.SceneModel;
 using Eltador.Settings;
 using Eltador.Time;
 
@@ -45,6 +46,8 @@ public static class Program
         builder.RegisterModule<SettingsModule>();
         // The renderer stand-in serves as the application's renderer instance.
         builder.RegisterInstance(new EltadorInstance(EltadorNativeApi.DefaultInterface)).AsSelf().As<IEltadorInstance>();
+        // The program holds one scene per renderer instance; the renderer stand-in is loaded once it exists.
+        builder.Register(c => new Scene(c.Resolve<IEltadorInstance>(), Task.CompletedTask)).SingleInstance();
 
         return builder.Build();
     }

@@ -135,8 +135,9 @@ public class SceneInteractionTests
         placeholders.Transform(At(4));
         placeholders.ChangeTransformationStatus(EltadorAPI.PlaceholderTransformationOperationChange.Completed);
 
-        Assert.True(SpinWait.SpinUntil(() => moves.IsCompleted, 5000));
-        Assert.Equal(At(4), marker.Transform);
+        // The renderer's last transform is applied to the item after the completion, off the callback thread.
+        Assert.True(SpinWait.SpinUntil(() => marker.Transform == At(4), 5000));
+        Assert.True(moves.IsCompleted);
 
         scene.PlaceholderEditState = null;
         await scene.RendererDeltaUpdateAsync();
