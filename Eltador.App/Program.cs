@@ -20,6 +20,7 @@ using Eltador.FileSystem;
 using Eltador.License;
 using Eltador.Registry;
 using Eltador.RendererApi;
+using Eltador.SceneModel;
 using Eltador.Settings;
 using Eltador.SystemInformation;
 using Eltador.Time;
@@ -77,6 +78,8 @@ public static class Program
         builder.RegisterModule<EnvisionModule>();
         builder.RegisterType<XlsxExporter>().As<IXlsxExporter>();
         builder.RegisterModule<BuildingPerformanceModule>();
+        // The program holds one scene per renderer instance; the renderer stand-in is loaded once it exists.
+        builder.Register(c => new Scene(c.Resolve<IEltadorInstance>(), Task.CompletedTask)).SingleInstance();
 
         return builder.Build();
     }
