@@ -112,7 +112,10 @@ namespace Eltador.SceneModel
 						{
 							if(oldModel is not null && _scene._modelRendererIds.TryGetValue(@group.Key, out uint oldId))
 							{
-								_removedModels[@group.Key] = (oldId, oldModel);
+								lock(_removedModels)
+								{
+									_removedModels[@group.Key] = (oldId, oldModel);
+								}
 								_scene._updatedModelKeys.TryAdd(@group.Key, oldId);
 							}
 							_scene._models[@group.Key] = model;

@@ -39,7 +39,7 @@ internal sealed class TestScene : Scene
         Assert.True(SpinWait.SpinUntil(() => Renderer.Interaction.HasCallbacks, 5000));
 }
 
-internal class ModelItem(Scene scene, object key, Func<Model> model, bool placeholder = false) : RenderModelInstancesSceneItem(scene)
+internal class ModelItem(Scene scene, object key, Func<Model> model) : RenderModelInstancesSceneItem(scene)
 {
     private IVisualEffect? _effect;
     private bool _isInteractive;
