@@ -152,8 +152,10 @@ namespace Eltador.SceneModel
             _eltador = eltador;
             // Headless mode and the EltadorStopped subscription are wired up only after the load
             // task finishes. Callers see the continuation, so a startup failure surfaces through
-            // this task as a SceneModelException.
-            _eltadorLoadTask = eltadorLoadTask.ContinueWith(OnEltadorLoadTaskCompleted);
+            // this task as a SceneModelException. The proxy lock keeps a continuation that runs at
+            // once from creating the proxy before this field is set.
+            lock (EltadorProxies)
+                _eltadorLoadTask = eltadorLoadTask.ContinueWith(OnEltadorLoadTaskCompleted);
             // Headless mode is checked here as well as after loading, so IsHeadless is set as
             // early as the renderer can report it.
             using (var eltadorApi = eltador.BeginApiScope())
