@@ -294,7 +294,7 @@ abstract internal unsafe partial class ExrReader : NativeObject
             int scanLine = 0;
 
             // The pipeline is built from the first chunk's info; later chunks only update it.
-            ReadScanLineChunkInfo(partIndex, scanLine, &chunkInfo);
+            ReadScanLineChunkInfo(partIndex, part.DataWindow.Min.Y + scanLine, &chunkInfo);
             DecodingInitialize(partIndex, &chunkInfo, &decodePipeline);
             DecodingChooseDefaultRoutines(partIndex, &decodePipeline);
 
@@ -340,7 +340,7 @@ abstract internal unsafe partial class ExrReader : NativeObject
 
             for (int chunkIndex = 0; chunkIndex < chunkCount; chunkIndex++)
             {
-                ReadScanLineChunkInfo(partIndex, scanLine, &chunkInfo);
+                ReadScanLineChunkInfo(partIndex, part.DataWindow.Min.Y + scanLine, &chunkInfo);
                 DecodingUpdate(partIndex, &chunkInfo, &decodePipeline);
 
                 // The last chunk can be shorter, so the updated sizes are checked against the

@@ -683,7 +683,7 @@ namespace Eltador.OpenExr
 
             // The first chunk's info is needed to set up the pipeline, which reports the channel
             // count and the per-channel geometry.
-            WriteScanLineChunkInfo( partIndex, dataY, &chunkInfo );
+            WriteScanLineChunkInfo( partIndex, part.DataWindow.Min.Y + dataY, &chunkInfo );
 
             EncodingInitialize( partIndex, &chunkInfo, &encodePipeline );
 
@@ -755,7 +755,7 @@ namespace Eltador.OpenExr
 
                 // Refreshes the chunk info for the current first scan line. Update then rebinds
                 // the pipeline to this chunk's size and position.
-                WriteScanLineChunkInfo( partIndex, dataY, &chunkInfo );
+                WriteScanLineChunkInfo( partIndex, part.DataWindow.Min.Y + dataY, &chunkInfo );
 
                 EncodingUpdate( partIndex, &chunkInfo, &encodePipeline );
 

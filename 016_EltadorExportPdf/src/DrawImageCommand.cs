@@ -18,8 +18,9 @@ internal sealed class DrawImageCommand(byte[] imageData, float x, float y, float
     /// <param name="canvas">The SkiaSharp canvas to render onto.</param>
     public void Execute(SKCanvas canvas)
     {
-        using SKBitmap bitmap = SKBitmap.Decode(imageData);
-        // Bytes that cannot be decoded draw nothing and raise no error.
+        // Bytes that cannot be decoded give no codec; they draw nothing and raise no error.
+        using SKCodec? codec = SKCodec.Create(new SKMemoryStream(imageData));
+        using SKBitmap? bitmap = codec == null ? null : SKBitmap.Decode(codec);
         if (bitmap == null)
         {
             return;

@@ -78,19 +78,30 @@ public class PdfExportTests
     }
 
     [Fact]
-    public void Undecodable_image_bytes_draw_nothing_and_removed_pages_are_renumbered()
+    public void Undecodable_image_bytes_draw_nothing_and_removed_pages_are_left_out()
     {
         using var container = Program.BuildContainer();
         var document = container.Resolve<IPdfDocumentFactory>().CreateDocument();
         var first = document.AddPage();
-        first.DrawImage([1, 2, 3], 0, 0, 10, 10);
-        document.AddPage().DrawText("Kept", 0, 0);
-        document.RemovePage(first);
+        first.DrawImage(Png(10, 10, SKColors.Blue), 0, 0, 10, 10);
+        first.DrawImage([1, 2, 3], 0, 20, 10, 10);
+        first.DrawText("Kept", 0, 40);
+        document.AddPage().DrawText("Removed", 0, 0);
+        document.RemovePage(document.Pages[1]);
         document.RemovePage(5);
 
-        using var stream = new MemoryStream();
-        document.SaveToStream(stream);
-        Assert.Single(document.Pages);
+        var path = Path.Combine(Path.GetTempPath(), $"eltador-{Guid.NewGuid():N}.pdf");
+        try
+        {
+            document.SaveToFile(path);
+            var text = PdfToText(path);
+            Assert.Contains("Kept", text);
+            Assert.DoesNotContain("Removed", text);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
     }
 
     [Fact]

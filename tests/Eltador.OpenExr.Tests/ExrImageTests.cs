@@ -13,12 +13,13 @@ public class ExrImageTests
 
     private static ExrPart CreatePart(string name, ExrCompression compression, int seed)
     {
-        var window = new ExrAttributeBox2i { Min = new ExrAttributeVector2i(0, 0), Max = new ExrAttributeVector2i(Width - 1, Height - 1) };
+        // A cropped render: the data window starts elsewhere than row and column 0.
+        var dataWindow = new ExrAttributeBox2i { Min = new ExrAttributeVector2i(5, 7), Max = new ExrAttributeVector2i(Width + 4, Height + 6) };
         var part = new ExrPart
         {
             Name = name,
-            DisplayWindow = window,
-            DataWindow = window,
+            DisplayWindow = new ExrAttributeBox2i { Min = new ExrAttributeVector2i(0, 0), Max = dataWindow.Max },
+            DataWindow = dataWindow,
             PixelAspectRatio = 1,
             ScreenWindowWidth = 1,
             LineOrder = ExrLineOrder.Increasing,
