@@ -758,12 +758,14 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
 
     /// <summary>
     /// Removes finished or cancelled tasks from the head of the queue and starts the first one
-    /// still pending. The whole pass runs under the queue lock, so it cannot interleave with
-    /// EnqueueUpdateTask.
+    /// still pending. The pass runs under the queue lock, so it cannot interleave with
+    /// EnqueueUpdateTask; the start comes after the lock is left, because it waits while updates
+    /// are suppressed and ending the suppression takes the same lock.
     /// </summary>
     private void OnUpdateCompleted(Task update)
     {
         var updateQueue = GetOrCreateEltadorProxy().UpdateQueue;
+        Task? next = null;
         lock (updateQueue)
         {
             // A task cancelled before it reached the head completes out of order. It stays in the
@@ -787,9 +789,14 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 }
 
                 // Head is not our task, run it.
-                StartUpdate(head.task);
+                next = head.task;
                 break;
             }
+        }
+
+        if (next != null)
+        {
+            StartUpdate(next);
         }
     }
 

@@ -44,6 +44,7 @@ public class SceneUpdateTests
     {
         using var scene = TestScene.Create();
         var box = new ModelItem(scene, "box", () => TestScene.Box(1));
+        box.SetInteractive(true);
         var rain = new SoundItem(scene, "rain.wav");
         scene.Items.AddRange([box, rain]);
         await scene.RendererFullUpdateAsync();
@@ -55,6 +56,9 @@ public class SceneUpdateTests
         Assert.True(scene.IsRendererStale);
         var result = await scene.RendererDeltaUpdateAsync();
 
+        // A moved interactive instance is added to its entity group again, which is no error.
+        Assert.Empty(result.Errors);
+        Assert.Single(renderer.EntityGroup.Groups[10000]);
         Assert.Equal(1, renderer.World.Clears);
         Assert.Equal(At(5), renderer.World.ModelInstances.Values.Single());
         Assert.Equal(20u, renderer.World.Sounds.Values.Single().maxVol);
@@ -128,6 +132,34 @@ public class SceneUpdateTests
         suppression.Dispose();
         await update;
         Assert.Equal(At(3), scene.Renderer.World.ModelInstances.Values.Single());
+    }
+
+    [Fact]
+    public async Task SuppressionBegunDuringAnUpdateWithAnotherQueuedEnds()
+    {
+        // Disposed only at the end: a scene whose update queue is deadlocked cannot be disposed.
+        var scene = TestScene.Create();
+        using var started = new ManualResetEventSlim();
+        using var release = new ManualResetEventSlim();
+        var box = new ModelItem(scene, "box", () => { started.Set(); release.Wait(); return TestScene.Box(1); });
+        scene.Items.Add(box);
+        var running = scene.RendererFullUpdateAsync();
+        Assert.True(started.Wait(5000));
+
+        var beginning = scene.BeginUpdateSuppressionAsync();
+        box.Transform = At(3);
+        var queued = scene.RendererDeltaUpdateAsync();
+        release.Set();
+        await running;
+        var suppression = await beginning;
+        // The finished update hands on to the queued one, which waits while updates are suppressed.
+        await Task.Delay(200);
+        Assert.False(queued.IsCompleted);
+
+        Assert.True(Task.Run(suppression.Dispose).Wait(5000), "the suppression ends");
+        await queued.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.Equal(At(3), scene.Renderer.World.ModelInstances.Values.Single());
+        scene.Dispose();
     }
 
     [Fact]

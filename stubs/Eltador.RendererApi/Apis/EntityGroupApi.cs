@@ -50,10 +50,18 @@ public sealed class EltadorEntityGroupApi : IEltadorEntityGroupApi
     {
         if (!Groups.TryGetValue(groupId, out var group))
             return ids.Select(_ => EltadorResult.InvalidId).ToArray();
+        // Adding a member that is already present counts as done: the scene re-adds an
+        // interactive instance to its group on every move.
         lock (group)
-            return ids.Select(id => (add ? group.Add((entityType, id)) : group.Remove((entityType, id)))
-                ? EltadorResult.Success
-                : add ? EltadorResult.InvalidId : EltadorResult.EntityAlreadyRemoved).ToArray();
+            return ids.Select(id =>
+            {
+                if (add)
+                {
+                    group.Add((entityType, id));
+                    return EltadorResult.Success;
+                }
+                return group.Remove((entityType, id)) ? EltadorResult.Success : EltadorResult.EntityAlreadyRemoved;
+            }).ToArray();
     }
 
     private static BatchResult Batch(EltadorResult[] results, ref BatchResultEntry[] entries)
