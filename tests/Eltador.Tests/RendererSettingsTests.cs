@@ -45,18 +45,17 @@ public class RendererSettingsTests
     }
 
     [Fact]
-    public void A_horizon_texture_becomes_the_plate_and_an_existing_skybox_file_replaces_it()
+    public void The_clear_marker_turns_the_plate_off_a_shipped_texture_becomes_it_and_an_existing_skybox_file_replaces_it()
     {
         using var container = Program.BuildContainer();
         var renderer = container.Resolve<EltadorInstance>();
-        var horizons = Path.Combine(AppContext.BaseDirectory, "Data", "Horizons");
-        Directory.CreateDirectory(horizons);
-        var texture = Path.Combine(horizons, "forest.jpg");
-        File.WriteAllBytes(texture, []);
+        var texture = Path.Combine(AppContext.BaseDirectory, "Data", "Horizons", "whiteGround.png");
         using var skybox = new SceneFile("");
 
-        Assert.Contains(container.Resolve<IHorizonTexturesProvider>().GetAvailableTextures(), t => t.Id == "forest");
-        Apply(container, renderer, new Setting.HorizonSource { Value = "forest" });
+        Apply(container, renderer, new Setting.HorizonSource { Value = "[Clear]" });
+        Assert.Equal("0", renderer.Settings.Values["r_horizonPlate"]);
+
+        Apply(container, renderer, new Setting.HorizonSource());
         Assert.Equal(("1", texture, "0"), (renderer.Settings.Values["r_horizonPlate"], renderer.Settings.Values["r_horizonPlateTexture"], renderer.Settings.Values["r_skyBoxFromFile"]));
 
         Apply(container, renderer, new Setting.HorizonSource { Value = "[Skybox]" }, new Setting.SkyboxFile { Value = skybox.Path });
