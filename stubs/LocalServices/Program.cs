@@ -10,7 +10,7 @@ public static class Program
         if (args.Length > 0 && args[0] == "webview")
             return await CloudClient.CloudClientHelper.RunAsync();
         var running = new List<IAsyncDisposable>();
-        running.Add(await Ula.UlaService.StartAsync(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)));
+        running.Add(await Ula.UlaService.StartAsync(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), Ula.UlaService.DefaultPort));
         running.Add(await Cosmos.CosmosService.StartAsync());
         running.Add(await Cloud.CloudService.StartAsync(Cloud.CloudService.DefaultPort));
 

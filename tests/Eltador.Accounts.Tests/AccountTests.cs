@@ -2,7 +2,9 @@ using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using Autofac;
+using Chaos.WebServices;
 using Chaos.WebServices.Endpoints;
 using Eltador.Account.Authentication;
 using Eltador.Accounts.Services;
@@ -158,6 +160,7 @@ public class AccountTests : IAsyncLifetime
     [Fact]
     public async Task The_ula_client_calls_each_route_of_the_service()
     {
+        _ula.SignIn(Guid.NewGuid().ToString(), "grace@example.com", "Grace", "Hopper");
         var signedIn = _ula.SignIn(Guid.NewGuid().ToString(), "ada@example.com", "Ada", "Lovelace");
         using var container = Program.BuildContainer();
         var client = container.Resolve<IUlaApiClient>();
@@ -166,7 +169,10 @@ public class AccountTests : IAsyncLifetime
         Assert.Equal(signedIn.Uuid, active.AccountDetails.Uuid);
         Assert.Equal("Lovelace", active.AccountDetails.LastName);
         Assert.InRange(active.AccessTokenExpiry, DateTime.UtcNow.AddMinutes(59), DateTime.UtcNow.AddMinutes(61));
-        Assert.Equal("ada@example.com", Assert.Single((await client.GetAccountsAsync()).Accounts).Email);
+        var listed = (await client.GetAccountsAsync()).Accounts;
+        Assert.Equal([("grace@example.com", false), ("ada@example.com", true)], listed.Select(a => (a.Email, a.Active)));
+        var unset = JsonSerializer.Deserialize<AccountDetailsResponse>("""{ "uuid": "u", "email": "e" }""", new ApiClientOptions().SerializerOptions)!;
+        Assert.True(unset.Active);
         Assert.Equal(AccountEvent.Login, (await client.GetLastEventAsync()).Event);
 
         var status = await client.GetStatusAsync();
@@ -188,21 +194,26 @@ public class AccountTests : IAsyncLifetime
         Assert.Equal(HttpStatusCode.NotFound, signedOut.StatusCode);
     }
 
+    /// <summary>
+    /// A complete settings file, every section as the service writes it, with the service's port.
+    /// </summary>
+    private void WriteSettings(string backendUrl) => File.WriteAllText(ConfigFile, $$"""
+        {
+          "backend": { "url": "{{backendUrl}}" },
+          "application": { "loglevel": "debug", "logs_dir": "/tmp/ula-logs" },
+          "http": { "host": "127.0.0.1", "port": {{_ula.Port}}, "read_timeout": 30, "write_timeout": 30, "idle_timeout": 60, "shutdown_timeout": 5 },
+          "oauth": { "redirect_path": "/", "client_id": "eltador", "scopes": ["openid", "profile"], "dial_timeout": 5, "timeout": 30 },
+          "sso": { "dial_timeout": 5, "timeout": 30 },
+          "db": { "path": "/tmp/ula-db", "dbname": "accounts", "username": "ula" },
+          "auth_token": { "expiration": 60 },
+          "proxy": { "enabled": false, "url": "" }
+        }
+        """);
+
     [Fact]
     public async Task The_settings_file_is_read_and_a_loopback_backend_serves_the_cloud_endpoints()
     {
-        File.WriteAllText(ConfigFile, $$"""
-            {
-              "backend": { "url": "http://127.0.0.1:5123/" },
-              "application": { "loglevel": "debug", "logs_dir": "/tmp/ula-logs" },
-              "http": { "host": "127.0.0.1", "port": {{_ula.Port}}, "read_timeout": 30, "write_timeout": 30, "idle_timeout": 60, "shutdown_timeout": 5 },
-              "oauth": { "redirect_path": "/", "client_id": "eltador", "scopes": ["openid", "profile"], "dial_timeout": 5, "timeout": 30 },
-              "sso": { "dial_timeout": 5, "timeout": 30 },
-              "db": { "path": "/tmp/ula-db", "dbname": "accounts", "username": "ula" },
-              "auth_token": { "expiration": 60 },
-              "proxy": { "enabled": false, "url": "" }
-            }
-            """);
+        WriteSettings("http://127.0.0.1:5123/");
         using var container = Program.BuildContainer();
         var info = container.Resolve<IUlaInfoProvider>();
         Assert.Equal(ConfigFile, info.Source);
@@ -223,7 +234,7 @@ public class AccountTests : IAsyncLifetime
     public void The_backend_url_selects_the_environment(string? backendUrl, string expected)
     {
         if (backendUrl is not null)
-            File.WriteAllText(ConfigFile, $$"""{ "backend": { "url": "{{backendUrl}}" } }""");
+            WriteSettings(backendUrl);
 
         using var container = Program.BuildContainer();
         Assert.Equal(new Uri(expected), container.Resolve<IChaosEnvironments>().CreateEndpoint(Collaboration).Uri);

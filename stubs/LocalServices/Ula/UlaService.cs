@@ -29,6 +29,11 @@ public sealed class UlaService : IAsyncDisposable
 
     public int Port { get; private set; }
 
+    /// <summary>
+    /// The port the program's run (Main) serves on, as the README's settings file names it.
+    /// </summary>
+    public const int DefaultPort = 30308;
+
     private UlaService(WebApplication app) => _app = app;
 
     /// <summary>

@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+
 namespace Eltador.Accounts.Ula.Dto;
 
 public class AccountDetailsResponse
@@ -12,7 +14,8 @@ public class AccountDetailsResponse
 
 	/// <summary>
 	/// Defaults to true when the response does not set it; only this assembly can change it
-	/// afterwards.
+	/// afterwards. JsonInclude lets the deserializer use the internal setter.
 	/// </summary>
+	[JsonInclude]
 	public bool Active { get; internal set; } = true;
 }
