@@ -740,10 +740,12 @@ namespace Eltador.OpenExr
 
                     ExrCodingChannelInfo chunkChannel = encodePipeline.Channels[ channelIndex ];
 
-                    // This uses the full per-chunk line count. Where the last chunk has fewer
-                    // lines, Write clamps the copy to what remains in the source array, so
-                    // trailing rows keep stale bytes from the previous chunk.
-                    int scanLength = chunkLineCount * chunkChannel.UserLineStride;
+                    // This uses the first chunk's line count, which spaced the slices at setup: the
+                    // full per-chunk count, or the part's height where the part is one shorter
+                    // chunk. Where the last chunk has fewer lines, Write clamps the copy to what
+                    // remains in the source array, so trailing rows keep stale bytes from the
+                    // previous chunk.
+                    int scanLength = Math.Min( chunkLineCount, part.DataWindow.Max.Y - part.DataWindow.Min.Y + 1 ) * chunkChannel.UserLineStride;
                     // Byte offset of row dataY in the channel's whole-image pixel array. This
                     // assumes the rows are packed with the same stride used in the buffer.
                     int dataOffset = dataY * chunkChannel.UserLineStride;

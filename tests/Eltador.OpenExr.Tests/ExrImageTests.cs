@@ -6,14 +6,14 @@ namespace Eltador.OpenExr.Tests;
 
 public class ExrImageTests
 {
-    // Sizes that are not a multiple of the 16 (ZIP) or 32 (PIZ) lines of a chunk, so the last
-    // chunk of those parts is a short one.
-    private const int Width = 37;
-    private const int Height = 53;
+    // 18 lines: the ZIP part's last chunk of 16 lines is a short one, and the PIZ part is one
+    // chunk shorter than its 32 lines.
+    private const int Width = 20;
+    private const int Height = 18;
 
     private static ExrPart CreatePart(string name, ExrCompression compression, int seed)
     {
-        // A cropped render: the data window starts elsewhere than row and column 0.
+        // A cropped render: the data window (5,7)-(24,24) starts elsewhere than row and column 0.
         var dataWindow = new ExrAttributeBox2i { Min = new ExrAttributeVector2i(5, 7), Max = new ExrAttributeVector2i(Width + 4, Height + 6) };
         var part = new ExrPart
         {
