@@ -1,5 +1,5 @@
 // Stands in for the host renderer's instance. It renders nothing: each API records what it is told, and an
-// instance attached to a running one shares that one's records.
+// instance attached to a running one shares that one's records, except those of the scene APIs (SceneApis.cs).
 namespace Eltador.RendererApi;
 
 public partial class EltadorInstance : IEltadorInstance
