@@ -474,8 +474,9 @@ internal class CosmosClient : ICosmosClient, IAsyncDisposable
 
         using var httpResponse = await _httpClient.SendAsync(httpRequest, cancellationToken);
 
-        // The response status is not checked here, so the body is returned whatever the status
-        // code.
+        // A non-success status code throws HttpRequestException before the body is read.
+        httpResponse.EnsureSuccessStatusCode();
+
         return await httpResponse.Content.ReadAsByteArrayAsync(cancellationToken);
     }
 

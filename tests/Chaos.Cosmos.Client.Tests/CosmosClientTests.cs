@@ -1,6 +1,7 @@
 using Autofac;
 using Content.V1Beta2;
 using Eltador.App;
+using System.Net;
 using Grpc.Core;
 using Xunit;
 using AvailabilityStatus = Content.V1Beta2.Package.Types.PackageAvailabilityStatus;
@@ -121,9 +122,11 @@ public class CosmosClientTests(CosmosServiceFixture fixture) : IClassFixture<Cos
     }
 
     [Fact]
-    public async Task A_package_file_is_downloaded()
+    public async Task A_package_file_is_downloaded_and_a_missing_one_fails()
     {
         Assert.Equal(fixture.ModelBytes, await Client.DownloadFileAsync("/chair/model.bin"));
+        var missing = await Assert.ThrowsAsync<HttpRequestException>(() => Client.DownloadFileAsync("/chair/missing.bin"));
+        Assert.Equal(HttpStatusCode.NotFound, missing.StatusCode);
     }
 
     [Fact]
