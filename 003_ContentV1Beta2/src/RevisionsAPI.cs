@@ -109,7 +109,7 @@ namespace Content.V1Beta2 {
       get { return global::Content.V1Beta2.RevisionsApiReflection.Descriptor.Services[0]; }
     }
 
-    private static readonly global::System.String __ServiceName = "content.v1beta2.RevisionsAPI";
+    private const global::System.String __ServiceName = "content.v1beta2.RevisionsAPI";
     /// <summary>Client for RevisionsAPI</summary>
     public class RevisionsAPIClient : grpc::ClientBase<RevisionsAPIClient>
     {
