@@ -68,8 +68,13 @@ public class ExrPixels
     /// <exception cref="ArgumentNullException">value is <c>null</c>.</exception>
     public static ExrPixels Create(byte[] values)
     {
-        // The array is stored as is, not copied, despite the summary.
-        return new ExrPixels(values);
+        // The array is copied, so later writes to the caller's array do not change the pixels.
+        if (values == null)
+        {
+            throw new ArgumentNullException(nameof(values));
+        }
+
+        return new ExrPixels((byte[])values.Clone());
     }
 
     /// <summary>
