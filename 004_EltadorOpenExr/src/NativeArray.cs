@@ -34,8 +34,8 @@ namespace Eltador.OpenExr
         {
             _length = values.Length;
             // Marshal.SizeOf<char> is 1 under default ANSI marshaling, while Marshal.Copy copies
-            // 2-byte UTF-16 chars. The copy can therefore exceed the allocation.
-            _size = _length * Marshal.SizeOf<char>();
+            // 2-byte UTF-16 chars. The size is therefore taken from sizeof(char).
+            _size = _length * sizeof( char );
             _handle = Marshal.AllocHGlobal( _size );
             Marshal.Copy( values, 0, _handle, _length );
         }
