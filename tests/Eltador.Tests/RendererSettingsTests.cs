@@ -1,3 +1,4 @@
+using System.Globalization;
 using Autofac;
 using Eltador.App;
 using Eltador.EltadorSettings;
@@ -42,6 +43,19 @@ public class RendererSettingsTests
         Assert.Equal(CameraFlags.Exposure | CameraFlags.Fov | CameraFlags.FovType, camera.ActiveFields);
         Assert.Equal(0.8f, camera.Exposure, 5);
         Assert.Equal(MathF.PI / 2, camera.Fov, 5);
+
+        // The wind direction is sent with a decimal point, whatever the culture writes.
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+        try
+        {
+            Apply(container, renderer, new Setting.WindDirectionAngle { Value = 60 });
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
+        Assert.Equal("0.5, 0, 0.8660254", values["g_windDirection"]);
     }
 
     [Fact]

@@ -838,7 +838,7 @@ public class Setting
                // Sends a unit vector in the horizontal X/Z plane with Y at 0: 0 degrees gives "1,
                // 0, 0", 90 gives about "0, 0, 1". The float casts keep the text at single
                // precision.
-               return $"{(float)Math.Cos(angleInRad)}, 0, {(float)Math.Sin(angleInRad)}";
+               return FormattableString.Invariant($"{(float)Math.Cos(angleInRad)}, 0, {(float)Math.Sin(angleInRad)}");
             }
          }
       }
