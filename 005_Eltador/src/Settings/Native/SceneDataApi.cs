@@ -79,9 +79,13 @@ internal static class SceneDataApi
   public static int GetLightPresetCount() => _lightPresets?.Count ?? -1;
 
   [UnmanagedCallersOnly(EntryPoint = nameof(GetInitialLightPreset))]
-  public static int GetInitialLightPreset() =>
-    _lightPresets?.IndexOf(
-      _sceneData!.ActiveLightPreset) ?? -1;
+  public static int GetInitialLightPreset()
+  {
+    using var scope = Lock.EnterScope();
+    if (_sceneData == null || _lightPresets == null)
+      return -1;
+    return _lightPresets.IndexOf(_sceneData.ActiveLightPreset);
+  }
 
   [UnmanagedCallersOnly(EntryPoint = nameof(GetViewInfo))]
   public static Result GetViewInfo(int index, IntPtr infoBuffer, int infoBufferSize)
