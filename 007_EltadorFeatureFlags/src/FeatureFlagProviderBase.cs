@@ -173,9 +173,17 @@ namespace Eltador.FeatureFlags
         /// </summary>
         private void UserConfiguration_HandleEvent(object sender, FileSystemEventArgs e)
         {
-            lock (_userConfigurationLock)
+            try
             {
-                _userConfiguration = ReadUserConfiguration();
+                lock (_userConfigurationLock)
+                {
+                    _userConfiguration = ReadUserConfiguration();
+                }
+            }
+            catch (Exception ex) when (ex is JsonException || ex is IOException)
+            {
+                _logger.LogInformation($"Feature flag configuration could not be read: {ex.Message}");
+                return;
             }
 
             // Raised outside the lock and even when nothing changed; RuntimeFeature filters out

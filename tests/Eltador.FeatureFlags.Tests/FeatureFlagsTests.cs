@@ -94,13 +94,21 @@ public class FeatureFlagsTests
         using var changed = new SemaphoreSlim(0);
         flags.ProductPrompts.FeatureChanged += (_, _) => changed.Release();
 
-        File.WriteAllText(FlagsFile, $$"""{"FeatureFlags":[{"Id":"{{flags.ProductPrompts.Id}}","Name":"Product Prompts"}]}""");
+        var enabled = $$"""{"FeatureFlags":[{"Id":"{{flags.ProductPrompts.Id}}","Name":"Product Prompts"}]}""";
+        File.WriteAllText(FlagsFile, enabled);
         Assert.True(changed.Wait(Timeout), "the edit was not picked up");
         Assert.True(flags.ProductPrompts.IsEnabled);
 
         File.Delete(FlagsFile);
         Assert.True(changed.Wait(Timeout), "the removal was not picked up");
         Assert.False(flags.ProductPrompts.IsEnabled);
+
+        // A half-written file is passed over, and later edits are still picked up.
+        File.WriteAllText(FlagsFile, """{"FeatureFlags":[""");
+        Thread.Sleep(500);
+        File.WriteAllText(FlagsFile, enabled);
+        Assert.True(changed.Wait(Timeout), "the edit after a half-written file was not picked up");
+        Assert.True(flags.ProductPrompts.IsEnabled);
     }
 
     [Fact]
