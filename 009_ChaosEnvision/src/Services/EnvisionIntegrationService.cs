@@ -129,6 +129,8 @@ public class EnvisionIntegrationService : IEnvisionIntegrationService
         {
             throw new StartEnvisionException("Envision process could not be started.");
         }
+
+        envisionProcess.BeginOutputReadLine();
     }
 
 	public bool HasCurrentlyEngagedLicenseAccessToEnvision()
