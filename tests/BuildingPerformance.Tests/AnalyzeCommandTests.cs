@@ -17,21 +17,18 @@ public class AnalyzeCommandTests
             var start = new ProcessStartInfo(MtePaths.CliFileName, ["analyze", "--model", "1", "--project", project])
             {
                 RedirectStandardOutput = true,
-                RedirectStandardError = true,
             };
             using (var process = Process.Start(start)!)
             {
-                var output = process.StandardOutput.ReadToEndAsync();
-                var error = await process.StandardError.ReadToEndAsync();
+                var output = await process.StandardOutput.ReadToEndAsync();
                 await process.WaitForExitAsync();
-                Assert.Equal(1, process.ExitCode);
-                Assert.Equal("[]", (await output).Trim());
-                Assert.Contains("set_client_bundle", error);
+                Assert.Equal(255, process.ExitCode);
+                Assert.Contains("set_client_bundle", output);
             }
 
             var result = await MteCli.ExecuteAsync($"analyze --model=1 --project=\"{project}\"");
             Assert.False(result.Result);
-            Assert.Contains("exit code: 1", result.Message);
+            Assert.Contains("set_client_bundle", result.Message);
             Assert.False(File.Exists(MtePaths.GetResultPath(project)));
         }
         finally

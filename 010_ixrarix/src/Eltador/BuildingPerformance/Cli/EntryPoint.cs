@@ -1,4 +1,6 @@
 using System.CommandLine;
+using System.CommandLine.Builder;
+using System.CommandLine.Parsing;
 using Eltador.BuildingPerformance.Cli.Messaging;
 using Eltador.BuildingPerformance.Cli.Modules;
 using Eltador.BuildingPerformance.Extensions;
@@ -23,7 +25,15 @@ internal static class EntryPoint
 			rootCommand
 				.Add(new GlobalModule())
 				.Add(new AnalyzeCommand());
-			return await rootCommand.InvokeAsync(args).ConfigureAwait(false);
+			var parser = new CommandLineBuilder(rootCommand)
+				.UseDefaults()
+				.UseExceptionHandler((ex, context) =>
+				{
+					MteCli.Ipc.SendFailure("Simulation failed with exception:\n" + ex.Message);
+					context.ExitCode = -1;
+				})
+				.Build();
+			return await parser.InvokeAsync(args).ConfigureAwait(false);
 		}
 		catch (Exception ex)
 		{
