@@ -272,10 +272,11 @@ public readonly struct AssumptionResultData
                     {
                         occupancyGain.Sensible += internalGain.sensible;
                         occupancyGain.Latent += internalGain.latent;
-                        // Densities of several people gains are summed in m² per person. Sensible
-                        // and latent values are added unconverted, unlike lighting and equipment,
-                        // which are made per m².
-                        occupancyGain.Density += OccupantDensityToSqMetrePerPerson(internalGain.floor_area_per_person, spaceSummary.floor_area, (global::ixrarix.mte.thermal.OccupantDensityInputMode) internalGain.units_index);
+                        // Densities of several people gains are combined as people per m² and kept
+                        // in m² per person. Sensible and latent values are added unconverted, unlike
+                        // lighting and equipment, which are made per m².
+                        var density = OccupantDensityToSqMetrePerPerson(internalGain.floor_area_per_person, spaceSummary.floor_area, (global::ixrarix.mte.thermal.OccupantDensityInputMode) internalGain.units_index);
+                        occupancyGain.Density = occupancyGain.Density == 0 ? density : occupancyGain.Density * density / (occupancyGain.Density + density);
                         occupancyGain.Profiles.Add(internalGain.variation_profile_id);
 
                         break;
