@@ -53,16 +53,18 @@ public class RoomStorageTests
         // 102 buildings against a limit of 100; then only the first is detected, the others turn stale.
         await storage.UpdateDetectedRoomsAsync([], [], [.. Enumerable.Range(1, 102).Select(i => Building(i))]);
         await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        // The second is detected again, unchanged, and so is no longer stale.
         clock.UtcNow += TimeSpan.FromDays(29);
-        await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        await storage.UpdateDetectedRoomsAsync([], [], [Building(1), Building(2)]);
         Assert.Equal(102, storage.GetRoomDetectionObjects().Buildings.Count);
 
-        // Past 30 days the stale ones above the limit are deleted; the detected one stays.
+        // Past 30 days the stale ones above the limit are deleted; the detected ones stay.
         clock.UtcNow += TimeSpan.FromDays(2);
-        await storage.UpdateDetectedRoomsAsync([], [], [Building(1)]);
+        await storage.UpdateDetectedRoomsAsync([], [], [Building(1), Building(2)]);
         var buildings = storage.GetRoomDetectionObjects().Buildings;
         Assert.Equal(100, buildings.Count);
         Assert.Contains(new BuildingId(1), buildings.Keys);
+        Assert.Contains(new BuildingId(2), buildings.Keys);
     }
 
     [Fact]

@@ -370,10 +370,10 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
     {
         foreach (var detectedObject in detectedObjects)
         {
-            // An object is rewritten when it is new, when its stored version is outdated, or when
-            // its data differs. The rewrite has a null ZombieSinceUtc, so a stale object that is
-            // detected again is revived.
-            if (!existingObjects.TryGetValue(getId(detectedObject), out var existingObject) || HasChanged(detectedObject, existingObject, dataVersion))
+            // An object is rewritten when it is new, when it is stale, when its stored version is
+            // outdated, or when its data differs. The rewrite has a null ZombieSinceUtc, so a stale
+            // object that is detected again is revived.
+            if (!existingObjects.TryGetValue(getId(detectedObject), out var existingObject) || existingObject.ZombieSinceUtc.HasValue || HasChanged(detectedObject, existingObject, dataVersion))
             {
                 transaction.Add(new StoredData<TData>(dataVersion, default, detectedObject));
             }
