@@ -188,12 +188,13 @@ public class Vec3 : IDisposable {
   }
 
   /// <summary>
-  /// Scalar on the left still calls v.Sub(s), so 10 - v gives the same result as v - 10, not 10
-  /// minus each component.
+  /// Scalar on the left is spread over all three components first, so 10 - v gives 10 minus each
+  /// component.
   /// </summary>
   public static Vec3 operator- (double s, Vec3 v)
   {
-  return v.Sub(s);
+  using (Vec3 t = new Vec3(s, s, s))
+  return t.Sub(v);
   }
 
   public static Vec3 operator- (Vec3 a, Vec3 b)
@@ -222,11 +223,12 @@ public class Vec3 : IDisposable {
   }
 
   /// <summary>
-  /// Same as v / s: with s = 2 and a component of 8, the result is 4, not 2 / 8.
+  /// Scalar divided by each component: with s = 2 and a component of 8, the result is 2 / 8.
   /// </summary>
   public static Vec3 operator/ (double s, Vec3 v)
   {
-  return v.Div(s);
+  using (Vec3 t = new Vec3(s, s, s))
+  return t.Div(v);
   }
 
   public static Vec3 operator/ (Vec3 a, Vec3 b)
