@@ -194,11 +194,11 @@ public class Vec4 : IDisposable {
   }
 
   /// <summary>
-  /// Left-hand scalars are not handled differently: 1 - v is computed as v - 1.
+  /// The left-hand scalar is first widened to a vector, so 1 - v subtracts each component from 1.
   /// </summary>
   public static Vec4 operator- (double s, Vec4 v)
   {
-  return v.Sub(s);
+  using (Vec4 t = new Vec4(s)) return t.Sub(v);
   }
 
   public static Vec4 operator- (Vec4 a, Vec4 b)
@@ -227,12 +227,12 @@ public class Vec4 : IDisposable {
   }
 
   /// <summary>
-  /// Computed as v / s, so 1 / v with a component of 4 yields 0.25 for... no, yields 4 / 1 = 4 per
-  /// component, not 0.25.
+  /// The scalar is first widened to a vector, so 1 / v with a component of 4 yields 0.25 for that
+  /// component.
   /// </summary>
   public static Vec4 operator/ (double s, Vec4 v)
   {
-  return v.Div(s);
+  using (Vec4 t = new Vec4(s)) return t.Div(v);
   }
 
   public static Vec4 operator/ (Vec4 a, Vec4 b)
