@@ -168,8 +168,8 @@ public static class ImageUtils
 
       var indicesLen = indices.Length;
       if (indicesLen is <= 0 or > VectorByteWidth) throw new ArgumentOutOfRangeException(paramName: nameof(indices), message: $"Number of indices must be in range [1; {VectorByteWidth}].");
-      // A negative index -n writes the constant byte n instead of a source byte; -256 wraps to
-      // 0xFF when cast to byte.
+      // A negative index -n writes the constant byte n instead of a source byte; -256 is clamped
+      // to 0xFF.
       if (indices.ContainsAnyExceptInRange(lowInclusive: -256, highInclusive: stride - 1))
          throw new ArgumentOutOfRangeException(paramName: nameof(indices), message: "Each index must be in range [-256; stride).");
 
@@ -221,7 +221,7 @@ public static class ImageUtils
       for (var i = 0; i < destinDiv; i++)
       {
          var threadIndex = -indices[i % indicesLen];
-         indexAccum[i] = threadIndex > 0 ? (byte)threadIndex : (byte)0;
+         indexAccum[i] = threadIndex > 0 ? (byte)Math.Min(val1: threadIndex, val2: 255) : (byte)0;
       }
 
       var unsetMask = Vector256.Load(source: indexAccum);
@@ -237,7 +237,7 @@ public static class ImageUtils
 
          // The full-vector loop stops 32 bytes before the end, so each 32-byte load stays inside
          // the source.
-         while (sourceLoadPtr < sourceLoadBound)
+         while (sourceLoadPtr < sourceLoadBound && destinSavEnd - destinSavePtr >= VectorByteWidth)
          {
             var line = Vector256.Load(source: sourceLoadPtr);
             var shuffled = Vector256.Shuffle(vector: line, indices: shuffleMask);
