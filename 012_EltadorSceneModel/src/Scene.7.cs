@@ -53,6 +53,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                     // renderer no longer has is dropped from the id maps instead of being retried
                     // forever.
                     if((result == EltadorResult.Ok || result == EltadorResult.ErrObjectNotExisting) && _scene._lightIds.TryGetValue(oldInstance.Item, out Dictionary<Light, uint>? lightIds)) {
+                        lightIds.Remove(oldLight);
                         if(lightIds.Count == 0) {
                             _scene._lightIds.TryRemove(oldInstance.Item, out _);
                             InteractiveSceneItem? interactive = AsSingleInteractiveLight(oldInstance.Item);
@@ -61,8 +62,6 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                                 staleIneractives.Add(interactive);
                                 interactive.ResetMouseState();
                             }
-                        } else {
-                            lightIds.Remove(oldLight);
                         }
                     }
                 }
