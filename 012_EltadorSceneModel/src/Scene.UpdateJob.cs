@@ -96,11 +96,11 @@ namespace Eltador.SceneModel
 					// enumeration order.
 					foreach((ModelInstance instance, EltadorResult ret) in modelTypeGrouping.Zip(results))
 					{
-						if(ret != EltadorResult.Success)
+						if(ret != EltadorResult.Success && ret != EltadorResult.Pending)
 						{
 							OnError(new ModelInstanceException(instance.Item, $"Error {ret} occurred while removing renderer instances."));
 						}
-						else
+						else if(ret == EltadorResult.Success)
 						{
 							_changes |= modelTypeGrouping.Key;
 							_changedObjects.Add(instance.Item);
