@@ -258,7 +258,7 @@ namespace Eltador.SceneModel
                     pendingUpdateTask = work.task;
             });
             if (pendingUpdateTask is not null)
-                try { await pendingUpdateTask; } catch { }
+                try { await pendingUpdateTask.ConfigureAwait(false); } catch { }
 
             IfActiveScene(proxy =>
             {
@@ -598,6 +598,8 @@ namespace Eltador.SceneModel
                             Verify(boundingBoxApi.RegisterCallbackEntityBoundingBox(callback));
                             taskResult = tcs.Task;
                             var error = boundingBoxApi.RequestBoundingBox((SceneEntityType)entityType, [.. ids]);
+                            if (error != EltadorResult.Success)
+                                tcs.TrySetException(new SceneModelException(error.ToString()));
                         },
                         cancellationToken).ConfigureAwait(false);
                     // taskResult is null when the post-update job did not run.
