@@ -66,7 +66,7 @@ public abstract class SceneItem : INotifyPropertyChanged
     {
         // Walks the whole parent chain on each call. One detached ancestor makes the item report
         // false.
-        get => _isAttachedToParent && (Parent is null || Parent.IsAttachedToSceneTree);
+        get => _isAttachedToParent && (Parent is not { } parent || parent.IsAttachedToSceneTree);
     }
 
     public virtual string LogDescription => $"{Name ?? "[unnamed]"}; ID = {RendererInstanceID}; Type = {GetType()}";
