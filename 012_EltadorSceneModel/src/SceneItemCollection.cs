@@ -475,9 +475,9 @@ namespace Eltador.SceneModel
                 bool okay = true;
                 for (int i = 0; i < 16; i++)
                 {
-                    // Any nonzero difference from identity counts as a change; no tolerance is
-                    // used.
-                    if (Math.Abs(transformationRelative.Value[i] - mat4.Identity[i]) > 0)
+                    // Any nonzero difference from the current local transform counts as a
+                    // change; no tolerance is used.
+                    if (Math.Abs(transformationRelative.Value[i] - item.LocalTransform[i]) > 0)
                     {
                         okay = false;
                         break;
@@ -486,22 +486,22 @@ namespace Eltador.SceneModel
 
                 if (okay)
                 {
-                    // An identity result needs no transform change, so LocalTransform is left
-                    // untouched.
+                    // A result equal to the current local transform needs no change, so
+                    // LocalTransform is left untouched.
                     transformationRelative = null;
                 }
             }
 
-            if (item.Parent is null)
+            if (item.Parent is null && !Scene.Children.Contains(item))
             {
-                // Top-level items go through the normal add path; top-level items still registered
-                // in the scene's children collection fail validation there.
+                // Top-level items outside the scene's children collection go through the normal
+                // add path.
                 AddInternal(item);
             }
             else 
             { 
                 // Lock the source, target and change action on scene.
-                SceneItemCollection source = item.Parent.GetOrCreateChildCollection();
+                SceneItemCollection source = item.Parent is null ? Scene.Children : item.Parent.GetOrCreateChildCollection();
 
                 Scene.EnterChangeLock();
 

@@ -22,6 +22,27 @@ public class SceneItemTests
     }
 
     [Fact]
+    public void TopLevelItemsAreTransferredUnderAnItemKeepingTheirWorldTransform()
+    {
+        using var scene = TestScene.Create();
+        var parent = new ModelItem(scene, "box", () => TestScene.Box(1)) { Transform = mat4.Translate(new vec3(1, 0, 0)) };
+        var moved = new ModelItem(scene, "box", () => TestScene.Box(1)) { Transform = mat4.Translate(new vec3(0, 3, 0)) };
+        var inPlace = new ModelItem(scene, "box", () => TestScene.Box(1)) { Transform = mat4.Translate(new vec3(1, 0, 0)) };
+        scene.Items.Add(parent);
+        scene.Items.Add(moved);
+        scene.Items.Add(inPlace);
+
+        parent.Children.Transfer(moved, preserveTransforms: true);
+        parent.Children.Transfer(inPlace, preserveTransforms: true);
+
+        Assert.Equal([parent], scene.Items);
+        Assert.Equal([moved, inPlace], parent.Children);
+        Assert.Equal(mat4.Translate(new vec3(0, 3, 0)), moved.WorldTransform);
+        Assert.Equal(mat4.Translate(new vec3(1, 0, 0)), inPlace.WorldTransform);
+        Assert.Equal(mat4.Identity, inPlace.Transform);
+    }
+
+    [Fact]
     public void CollectionTakesItemsFromManyThreads()
     {
         using var scene = TestScene.Create();
