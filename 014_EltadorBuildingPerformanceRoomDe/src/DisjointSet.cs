@@ -32,9 +32,9 @@ public class DisjointSet<T> where T : notnull
         var root = Find(newRoot);
         if (!EqualityComparer<T>.Default.Equals(root, newRoot))
         {
-            // The new root takes over the old root's parent entry, then the old root points at it,
+            // The new root becomes its own parent, then the old root points at it,
             // so the set keeps its members but Find now returns newRoot.
-            _parent[newRoot] = _parent[root];
+            _parent[newRoot] = newRoot;
             _parent[root] = newRoot;
         }
     }
