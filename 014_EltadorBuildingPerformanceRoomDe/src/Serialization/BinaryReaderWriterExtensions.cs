@@ -285,7 +285,7 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
         public static Guid ReadGuid(this BinaryReader reader)
         {
             Span<byte> guidData = stackalloc byte[16];
-            reader.Read(guidData);
+            reader.ReadExactly(guidData);
             return new Guid(guidData);
         }
 
@@ -310,7 +310,7 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
         {
             var mat = default(dmat3);
             Span<byte> matData = MemoryMarshal.AsBytes(MemoryMarshal.CreateSpan(ref mat, 1));
-            reader.Read(matData);
+            reader.ReadExactly(matData);
             return mat;
         }
 
@@ -324,7 +324,7 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
         {
             var mat = default(dmat4);
             Span<byte> matData = MemoryMarshal.AsBytes(MemoryMarshal.CreateSpan(ref mat, 1));
-            reader.Read(matData);
+            reader.ReadExactly(matData);
             return mat;
         }
 
@@ -353,7 +353,7 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
             if (arrayLength > 0) //if there is no data, don't take it
             {
                 Span<byte> bufferSpan = MemoryMarshal.AsBytes<T>(data.AsSpan());
-                reader.Read(bufferSpan);
+                reader.ReadExactly(bufferSpan);
             }
 
             return data;
