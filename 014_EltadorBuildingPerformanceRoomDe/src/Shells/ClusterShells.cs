@@ -180,9 +180,9 @@ public static class ClusterShells
         }
 
         // If there's only one cluster then there are no new surfaces found.
-        if (surfacesByCluster.Count == 1)
+        if (surfacesByCluster.Count <= 1)
         {
-            // An empty surface list also lands here, since no cluster produces zero rather than
+            // An empty surface list also lands here, since it produces zero clusters rather than
             // one.
             return [];
         }
