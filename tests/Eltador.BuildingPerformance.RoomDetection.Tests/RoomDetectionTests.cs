@@ -26,6 +26,18 @@ public class RoomDetectionTests
     }
 
     [Fact]
+    public void RoomWithAPlatformOverHalfItsFloorHasItsMeanHeight()
+    {
+        // A 1 m platform along one half of a 3 m high room: 3 m over half the floor, 2 m over the other.
+        var (result, _) = WorldAnalyzer.DetectRooms(TestWorlds.World(
+            TestWorlds.Box(new vec3(0, 0, 0), new vec3(4, 3, 5)), TestWorlds.Box(new vec3(0, 0, 0), new vec3(2, 1, 5))), false);
+
+        var room = result.Shells.MaxBy(s => s.GetFloorArea());
+        Assert.InRange(room.GetFloorArea(), 17.0, 21.0);
+        Assert.InRange(room.GetHeight(), 2.2, 2.8);
+    }
+
+    [Fact]
     public void WallWithGlassDoorSplitsTwoRoomsOfOneBuildingJoinedByAnOpening()
     {
         var (result, _) = WorldAnalyzer.DetectRooms(TestWorlds.TwoRoomsWithDoor(), false);

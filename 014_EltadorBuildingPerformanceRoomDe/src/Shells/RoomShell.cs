@@ -42,7 +42,7 @@ public readonly record struct RoomShell(ImmutableArray<Surface> Surfaces, Immuta
     public double GetFloorArea() => Surfaces.Where(s => s.Direction == Direction.Up).Sum(s => s.SurfaceArea.Total) * VoxelArea;
 
     /// <returns>The height of the room (excluding the floor slab)</returns>
-    public double GetHeight() => Surfaces.Where(s => s.Direction is Direction.Up or Direction.Down).Sum(s => s.Normal.z * s.Vertices[0].z) * VoxelSize;
+    public double GetHeight() => GetVolume() / GetFloorArea();
 
     /// <returns>The area of all the external walls.</returns>
     public double GetExternalWallArea() => Surfaces.Where(s => s.Direction is not (Direction.Up or Direction.Down)).Sum(s => s.SurfaceArea.External) * VoxelArea;
