@@ -10,7 +10,7 @@ public readonly record struct SurfaceArea(double Total, double External)
 
 	public static SurfaceArea operator +(SurfaceArea a, SurfaceArea b) => new(a.Total + b.Total, a.External + b.External);
 	/// <summary>
-	/// Subtraction adds both fields here, so it gives the same result as addition.
+	/// Subtraction takes the difference of both fields.
 	/// </summary>
-	public static SurfaceArea operator -(SurfaceArea a, SurfaceArea b) => new(a.Total + b.Total, a.External + b.External);
+	public static SurfaceArea operator -(SurfaceArea a, SurfaceArea b) => new(a.Total - b.Total, a.External - b.External);
 }
