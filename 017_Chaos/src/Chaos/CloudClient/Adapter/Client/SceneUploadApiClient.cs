@@ -188,7 +188,7 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
         {
             // Draining the redirected output before waiting keeps the helper from blocking on a
             // full stdout pipe, which would leave WaitForExitAsync hanging.
-            await _process.StandardOutput.BaseStream.FlushAsync().ConfigureAwait(false);
+            await _process.StandardOutput.BaseStream.CopyToAsync(Stream.Null).ConfigureAwait(false);
             await _process.WaitForExitAsync().ConfigureAwait(false);
         }
         catch (Exception e)
@@ -197,7 +197,7 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
         }
         finally
         {
-            // Always disposes the process handle, even when flushing or waiting failed.
+            // Always disposes the process handle, even when draining or waiting failed.
             _process.Dispose();
         }
     }
