@@ -18,7 +18,7 @@ using Xunit;
 namespace Chaos.CloudCollaboration.Tests;
 
 /// <summary>
-/// The sign-in stand-in (signed out) and the cloud stand-in on loopback, under a temporary HOME whose ULA settings
+/// The sign-in stand-in (signed out) and the cloud stand-in on loopback, under a temporary HOME whose complete ULA settings
 /// name the cloud stand-in as the backend; one container, as the program joins its parts.
 /// </summary>
 public sealed class CloudFixture : IAsyncLifetime
@@ -42,7 +42,18 @@ public sealed class CloudFixture : IAsyncLifetime
         Ula = await UlaService.StartAsync(Home);
         Cloud = await CloudService.StartAsync();
         File.WriteAllText(Path.Combine(Home, ".Chaos", "UnifiedLogin", "config.json"),
-            $$"""{ "backend": { "url": "http://127.0.0.1:{{Cloud.Port}}/" } }""");
+            $$"""
+            {
+              "backend": { "url": "http://127.0.0.1:{{Cloud.Port}}/" },
+              "application": { "loglevel": "debug", "logs_dir": "{{Home}}/ula-logs" },
+              "http": { "host": "127.0.0.1", "port": {{Ula.Port}}, "read_timeout": 30, "write_timeout": 30, "idle_timeout": 60, "shutdown_timeout": 5 },
+              "oauth": { "redirect_path": "/", "client_id": "eltador", "scopes": ["openid"], "dial_timeout": 5, "timeout": 30 },
+              "sso": { "dial_timeout": 5, "timeout": 30 },
+              "db": { "path": "{{Home}}/ula-db", "dbname": "accounts", "username": "ula" },
+              "auth_token": { "expiration": 60 },
+              "proxy": { "enabled": false, "url": "" }
+            }
+            """);
         Container = Program.BuildContainer();
     }
 

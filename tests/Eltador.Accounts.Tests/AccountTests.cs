@@ -225,6 +225,12 @@ public class AccountTests : IAsyncLifetime
 
         var endpoint = container.Resolve<IChaosEnvironments>().CreateEndpoint(Collaboration);
         Assert.Equal(new Uri("http://127.0.0.1:5123/collaboration"), endpoint.Uri);
+
+        // A file without every section is not read: the settings are null, and so is the status.
+        File.WriteAllText(ConfigFile, """{ "backend": { "url": "http://127.0.0.1:5123/" } }""");
+        using var partial = Program.BuildContainer();
+        Assert.Null(partial.Resolve<IUlaInfoProvider>().Settings);
+        Assert.Equal(AvailabilityStatus.FileNotFound, partial.Resolve<IUlaInfoProvider>().Status);
     }
 
     [Theory]

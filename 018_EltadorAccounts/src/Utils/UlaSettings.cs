@@ -8,6 +8,7 @@ namespace Eltador.Accounts.Utils;
 /// Every section is required; a file without one of them fails to deserialize and the provider
 /// reports null settings.
 /// </summary>
+[JsonObject(ItemRequired = Required.Always)]
 public class UlaSettings
 {
 	public required BackendSettings Backend { get; init; }
