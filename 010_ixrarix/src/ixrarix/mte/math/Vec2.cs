@@ -155,7 +155,7 @@ public class Vec2 : IDisposable {
 
   public static Vec2 operator- (double s, Vec2 v)
   {
-  return v.Sub(s);
+  using (Vec2 t = new Vec2(s)) return t.Sub(v);
   }
 
   public static Vec2 operator- (Vec2 a, Vec2 b)
@@ -185,7 +185,7 @@ public class Vec2 : IDisposable {
 
   public static Vec2 operator/ (double s, Vec2 v)
   {
-  return v.Div(s);
+  using (Vec2 t = new Vec2(s)) return t.Div(v);
   }
 
   public static Vec2 operator/ (Vec2 a, Vec2 b)
