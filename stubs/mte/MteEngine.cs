@@ -1,5 +1,5 @@
 // Stands in for the native building-energy engine "MTE" (library mte_csharp) behind the SWIG
-// wrapper in 010_ixrarix/src/ixrarix. The generated mte_csharpPINVOKE.g.cs forwards every native
+// wrapper in BuildingPerformance/src/ixrarix. The generated mte_csharpPINVOKE.g.cs forwards every native
 // entry point here. Native objects are managed objects in a handle table: a class instance is a
 // bag of fields by name, a std container holds its items, and a field or container set from
 // another object keeps a copy of it, as the native side copies values. Calls with behaviour of
