@@ -86,10 +86,10 @@ public record WorldSpace
         VoxelToMte = WorldGraphToMteRot * VoxelToWorldGraph;
     }
 
-    public dvec3 GetWorldGraphOriginInVoxelCoords()
+    public dvec3 GetGridOriginInVoxels()
     {
-        // Column3 holds the translation, so the WorldGraph origin lands at its negated xyz in
-        // voxel coordinates.
+        // Column3 holds the translation, which takes the grid's origin to zero; negated, it is
+        // where that origin lies, in voxels, on the voxel axes.
         return -WorldGraphToVoxel.Column3.xyz;
     }
 

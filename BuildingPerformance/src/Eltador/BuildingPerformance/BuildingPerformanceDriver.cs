@@ -218,7 +218,7 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
                         // Floor ids are rediscovered from room ids, and building ids from floor
                         // ids, so these three calls must stay in this order.
                         RoomId[] roomIds = this._roomRediscovery.Rediscover(detectionResult.Shells, detectionResult.Floors,
-                            detectionResult.FloorIndices, detectionResult.Space.GetWorldGraphOriginInVoxelCoords());
+                            detectionResult.FloorIndices, detectionResult.Space.GetGridOriginInVoxels());
                         FloorId[] floorIds = this._floorRediscovery.Rediscover(detectionResult.FloorIndices, roomIds);
                         BuildingId[] buildingIds = this._buildingRediscovery.Rediscover(detectionResult.Floors, floorIds);
 

@@ -38,13 +38,13 @@ public class RoomRediscovery : IRoomRediscovery
         logger.LogDebug($"Loaded {_knownFingerprints.Count} fingerprints");
     }
 
-    public RoomId[] Rediscover(IReadOnlyList<RoomShell> shells, IReadOnlyList<Floor> floors, IReadOnlyList<int> floorIndices, dvec3 worldGraphOrigin)
+    public RoomId[] Rediscover(IReadOnlyList<RoomShell> shells, IReadOnlyList<Floor> floors, IReadOnlyList<int> floorIndices, dvec3 gridOrigin)
     {
         // Taken before matching so the log can report how many IDs were handed out during this
         // call.
         var previousId = _nextRoomId;
 
-        var currentFingerprints = GetFingerprints(shells, floors, floorIndices, worldGraphOrigin);
+        var currentFingerprints = GetFingerprints(shells, floors, floorIndices, gridOrigin);
 
         var ids = GetIds(currentFingerprints);
 
@@ -53,10 +53,10 @@ public class RoomRediscovery : IRoomRediscovery
         return ids;
     }
 
-    private static RoomFingerprint[] GetFingerprints(IReadOnlyList<RoomShell> shells, IReadOnlyList<Floor> floors, IReadOnlyList<int> floorIndices, dvec3 worldGraphOrigin)
+    private static RoomFingerprint[] GetFingerprints(IReadOnlyList<RoomShell> shells, IReadOnlyList<Floor> floors, IReadOnlyList<int> floorIndices, dvec3 gridOrigin)
     {
         // Shells and floorIndices are paired by position: shell i uses floors[floorIndices[i]].
-        var currentFingerprints = shells.Select((s,i) => GenerateFingerprint(s, floors[floorIndices[i]].Elevation, worldGraphOrigin)).ToArray();
+        var currentFingerprints = shells.Select((s,i) => GenerateFingerprint(s, floors[floorIndices[i]].Elevation, gridOrigin)).ToArray();
         return currentFingerprints;
     }
 
@@ -145,7 +145,7 @@ public class RoomRediscovery : IRoomRediscovery
         return intersections.Sum(Clipper.Area);
     }
 
-    private static RoomFingerprint GenerateFingerprint(RoomShell shell, double floorElevation, dvec3 worldGraphOrigin)
+    private static RoomFingerprint GenerateFingerprint(RoomShell shell, double floorElevation, dvec3 gridOrigin)
     {
         // Uses the highest upward-facing surface as the floor outline; MaxBy returns null when the
         // shell has none.
@@ -157,7 +157,7 @@ public class RoomRediscovery : IRoomRediscovery
         while (points.Count > MaxFloorPoints)
             SimplifyOnce(points);
 
-        return new RoomFingerprint(points.ToImmutableArray(), floorElevation, worldGraphOrigin);
+        return new RoomFingerprint(points.ToImmutableArray(), floorElevation, gridOrigin);
     }
 
     /// <summary>
