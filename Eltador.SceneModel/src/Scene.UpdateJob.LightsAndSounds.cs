@@ -34,7 +34,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             (LightsInstance newInstance, Light newLight)[] additions = lightUpdates.Where(t => t.NewLights != null && !invalidInteractiveLights.Contains(t.NewInstance.Item))
                                                                                    .SelectMany(t => t.NewLights!.Except(t.OldLights ?? []).Select(l => (t.NewInstance, l))).ToArray();
             List<EltadorResult> rv = new(Math.Max(additions.Length, removals.Length));
-            List<InteractiveSceneItem> staleIneractives = [];
+            List<InteractiveSceneItem> staleInteractives = [];
             if(removals.Length > 0) {
                 _logger?.Invoke($"Removing {removals.Length} lights", null);
                 foreach((LightsInstance oldInstance, Light oldLight) in removals) {
@@ -59,13 +59,13 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                             InteractiveSceneItem? interactive = AsSingleInteractiveLight(oldInstance.Item);
                             if(interactive?.RendererInstanceID is uint id) {
                                 _scene._interactiveLightLookup.TryRemove(id, out _);
-                                staleIneractives.Add(interactive);
+                                staleInteractives.Add(interactive);
                                 interactive.ResetMouseState();
                             }
                         }
                     }
                 }
-                this.RemoveStaleEffects(staleIneractives);
+                this.RemoveStaleEffects(staleInteractives);
                 // rv is reused for the addition results, so it must be emptied here, or the Zip
                 // below would pair additions with removal results.
                 rv.Clear();
