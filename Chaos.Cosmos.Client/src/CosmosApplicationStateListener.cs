@@ -50,13 +50,11 @@ namespace Chaos.Cosmos.Client
       var responseStream = stateChangeCall.ResponseStream;
       while (await responseStream.MoveNext(cancellationToken))
       {
-        var evtArgs = responseStream.Current;
+        var response = responseStream.Current;
 
         // Wraps each message so subscribers get the change and current state together.
-        var args = new CosmosApplicationStateChangeEventArgs(
-          evtArgs.ChangedState, evtArgs.CurrentState);
-
-        yield return args;
+        yield return new CosmosApplicationStateChangeEventArgs(
+          response.ChangedState, response.CurrentState);
       }
     }
 

@@ -231,9 +231,7 @@ internal class CosmosClient : ICosmosClient, IAsyncDisposable
 
         // No match gives null. Descending revision order with a limit of 1 picks the latest
         // revision.
-        var packageMetadata = findPackageResponse.Packages.FirstOrDefault();
-
-        return packageMetadata;
+        return findPackageResponse.Packages.FirstOrDefault();
     }
 
     /// <inheritdoc />
@@ -412,11 +410,11 @@ internal class CosmosClient : ICosmosClient, IAsyncDisposable
 
         resolvePathRequest.Tokens.Add(filePathToken);
 
-        var resolvedPath = await pathClient.ResolveFilePathsAsync(resolvePathRequest, callOptions);
+        var resolveFilePathsResponse = await pathClient.ResolveFilePathsAsync(resolvePathRequest, callOptions);
 
         // Exactly one token is sent, so the first path is its result. First throws if the service
         // returns no paths.
-        return resolvedPath.Paths.First().Absolute;
+        return resolveFilePathsResponse.Paths.First().Absolute;
     }
 
     /// <inheritdoc />
@@ -443,10 +441,10 @@ internal class CosmosClient : ICosmosClient, IAsyncDisposable
             resolvePathRequest.Tokens.Add(token);
         }
 
-        var resolvedPath = await pathClient.ResolveFilePathsAsync(resolvePathRequest, callOptions);
+        var resolveFilePathsResponse = await pathClient.ResolveFilePathsAsync(resolvePathRequest, callOptions);
 
         // Paths are returned in the order the service sends them.
-        return resolvedPath.Paths.Select(path => path.Absolute).ToArray();
+        return resolveFilePathsResponse.Paths.Select(path => path.Absolute).ToArray();
     }
 
     private static Metadata CreateRequestHeaders(string? language = null, bool cache = true)
@@ -504,9 +502,7 @@ internal class CosmosClient : ICosmosClient, IAsyncDisposable
             HttpHandler = httpHandler
         };
 
-        var grpcChannel = GrpcChannel.ForAddress(baseAddress, grpcChannelOptions);
-
-        return grpcChannel;
+        return GrpcChannel.ForAddress(baseAddress, grpcChannelOptions);
     }
 
     private async Task ShutdownAsync()

@@ -25,7 +25,7 @@ internal abstract class CosmosClientListener<TEventArgs> : ICosmosClientListener
         _logger = logger;
     }
 
-    private static TimeSpan DefaultRetryDelay => TimeSpan.FromMilliseconds(2_000);
+    private static TimeSpan DefaultRetryDelay => TimeSpan.FromMilliseconds(Constants.DefaultRetryDelayMilliSeconds);
 
     public void StartListening(
         int retryCount,
@@ -49,7 +49,7 @@ internal abstract class CosmosClientListener<TEventArgs> : ICosmosClientListener
 
     public void StartListening(
         CancellationToken cancellationToken = default) =>
-        StartListening(100, DefaultRetryDelay, cancellationToken);
+        StartListening(Constants.DefaultRetryCount, DefaultRetryDelay, cancellationToken);
 
     public void StopListening()
     {

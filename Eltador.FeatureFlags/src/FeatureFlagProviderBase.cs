@@ -145,15 +145,12 @@ namespace Eltador.FeatureFlags
         /// </summary>
         private static string GetUserConfigurationDirectoryPath()
         {
-            var isWindows = OperatingSystem.IsWindows();
-            var isMac = OperatingSystem.IsMacOS();
-
-            if (isWindows)
+            if (OperatingSystem.IsWindows())
             {
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Eltador");
             }
 
-            if (isMac)
+            if (OperatingSystem.IsMacOS())
             {
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Library", "Application Support", "Eltador");
             }

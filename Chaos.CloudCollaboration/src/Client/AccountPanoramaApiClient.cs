@@ -52,10 +52,8 @@ public class AccountPanoramaApiClient : AuthorizedApiClient, IAccountPanoramaApi
 #pragma warning disable CS0618 // Type or member is obsolete
         // Uses the Uri overload, which takes the absolute URL as given instead of resolving it
         // against the API base path.
-        var imageData = await GetAsync<byte[]>(new Uri(downloadUrl), cancellationToken).ConfigureAwait(false);
+        return await GetAsync<byte[]>(new Uri(downloadUrl), cancellationToken).ConfigureAwait(false);
 #pragma warning restore CS0618 // Type or member is obsolete
-
-        return imageData;
     }
 
 

@@ -319,9 +319,7 @@ public sealed class ChaosAccountManager : IChaosAccountManager, IDisposable
         {
             // Any other failure asks the status endpoint for a more specific cause before marking
             // the service Unavailable.
-            var error = await GetHealthStatusAsync().ConfigureAwait(false);
-
-            Error = error;
+            Error = await GetHealthStatusAsync().ConfigureAwait(false);
             State = AccountState.Unavailable;
 
             _logger.LogException(ex, $"An error occurred while retrieving the current user account. (Error: {Error})");

@@ -28,7 +28,7 @@ public sealed class UlaEndpoint : IEndpoint, IWebServiceEndpoint
 			"run",
 			"port");
 
-		string linuxPortFile = Path.Combine(
+		string nonWindowsPortFile = Path.Combine(
 			Environment.GetFolderPath(Environment.SpecialFolder.UserProfile),
 			".Chaos",
 			"UnifiedLogin",
@@ -36,7 +36,7 @@ public sealed class UlaEndpoint : IEndpoint, IWebServiceEndpoint
 			"port");
 
 		// The folder layout matches the one UlaInfoProvider uses for the settings file.
-		string portFile = OperatingSystem.IsWindows() ? windowsPortFile : linuxPortFile;
+		string portFile = OperatingSystem.IsWindows() ? windowsPortFile : nonWindowsPortFile;
 
 		if (fileSystemProvider.Exists(portFile))
 		{

@@ -64,7 +64,7 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
     {
         ObjectDisposedException.ThrowIf(_disposed == DisposedState, this);
 
-        var httpRequest = new UpdateSettingsRequest
+        var grpcRequest = new UpdateSettingsRequest
         {
             Scenes =
             {
@@ -75,27 +75,27 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
             }
         };
 
-        await _client.UpdateSettingsAsync(httpRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
+        await _client.UpdateSettingsAsync(grpcRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
     }
 
     public async Task ReportProgressAsync(ReportProgressRequest request, CancellationToken cancellationToken = default)
     {
         ObjectDisposedException.ThrowIf(_disposed == DisposedState, this);
 
-        var httpRequest = new SetProgressRequest
+        var grpcRequest = new SetProgressRequest
         {
             Progress = request.Progress,
             Message = request.Message
         };
 
-        await _client.SetProgressAsync(httpRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
+        await _client.SetProgressAsync(grpcRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
     }
 
     public async Task ReportErrorAsync(ReportErrorRequest request, CancellationToken cancellationToken = default)
     {
         ObjectDisposedException.ThrowIf(_disposed == DisposedState, this);
 
-        var httpRequest = new ReportExportErrorRequest
+        var grpcRequest = new ReportExportErrorRequest
         {
             Errors =
             {
@@ -110,14 +110,14 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
             }
         };
 
-        await _client.ReportExportErrorAsync(httpRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
+        await _client.ReportExportErrorAsync(grpcRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
     }
 
     public async Task ReportExportReadyAsync(ReportExportReadyRequest request, CancellationToken cancellationToken = default)
     {
         ObjectDisposedException.ThrowIf(_disposed == DisposedState, this);
 
-        var httpRequest = new ExportReadyRequest
+        var grpcRequest = new ExportReadyRequest
         {
             Export = new ExportOutput
             {
@@ -125,15 +125,14 @@ public sealed partial class SceneUploadApiClient : ISceneUploadApiClient
             }
         };
 
-        await _client.ExportReadyAsync(httpRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
+        await _client.ExportReadyAsync(grpcRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
     }
 
     public async Task CancelUploadAsync(CancellationToken cancellationToken = default)
     {
         ObjectDisposedException.ThrowIf(_disposed == DisposedState, this);
 
-        var httpRequest = new CancelUploadRequest();
-        await _client.CancelUploadAsync(httpRequest, _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
+        await _client.CancelUploadAsync(new CancelUploadRequest(), _metadata, GetDeadline(), cancellationToken).ConfigureAwait(false);
     }
 
     public async IAsyncEnumerable<EventResponse> GetEvents([EnumeratorCancellation] CancellationToken cancellationToken = default)
