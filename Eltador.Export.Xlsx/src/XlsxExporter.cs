@@ -25,16 +25,16 @@ public class XlsxExporter : IXlsxExporter
 	/// <inheritdoc />
 	public void Export(XlsxWorkbook workbook, string filePath)
 	{
-		using IXLWorkbook xlWorkbook = ExportWorkboox(workbook);
+		using IXLWorkbook xlWorkbook = ExportWorkbook(workbook);
 		// The ClosedXML workbook lives only for this save and is disposed right after, so nothing
-		// built by ExportWorkboox survives this call.
+		// built by ExportWorkbook survives this call.
 		xlWorkbook.SaveAs(filePath);
 	}
 
 	/// <inheritdoc />
 	public void Export(XlsxWorkbook workbook, Stream stream)
 	{
-		using IXLWorkbook xlWorkbook = ExportWorkboox(workbook);
+		using IXLWorkbook xlWorkbook = ExportWorkbook(workbook);
 		// Only the workbook is disposed here. The stream belongs to the caller, who has to dispose
 		// it after the returned call completes.
 		xlWorkbook.SaveAs(stream);
@@ -44,7 +44,7 @@ public class XlsxExporter : IXlsxExporter
 	/// Builds the whole workbook in memory: properties, then theme, then workbook style, then
 	/// sheets. The caller owns the result and must dispose it.
 	/// </summary>
-	private static IXLWorkbook ExportWorkboox(XlsxWorkbook workbook)
+	private static IXLWorkbook ExportWorkbook(XlsxWorkbook workbook)
 	{
 		var xlWorkbook = new XLWorkbook
 		{
@@ -604,9 +604,9 @@ public class XlsxExporter : IXlsxExporter
 				XLColor xlColor = ConvertColor(diagonalColor);
 				xlBorder.SetDiagonalBorderColor(xlColor);
 			}
-			else if (border.DiagonalThemeColor is {} insideThemeColor)
+			else if (border.DiagonalThemeColor is {} diagonalThemeColor)
 			{
-				XLColor xlColor = ConvertThemeColor(insideThemeColor);
+				XLColor xlColor = ConvertThemeColor(diagonalThemeColor);
 				xlBorder.SetDiagonalBorderColor(xlColor);
 			}
 		}

@@ -27,7 +27,7 @@ abstract internal unsafe partial class ExrReader : NativeObject
         {
             // The context address is pinned so the native call can write the new context pointer
             // into this field.
-            ExrErrorHandler.HandleError(ExrInterop.StartRead(context, (sbyte*)fileNameString, &contextData));
+            ExrErrorHandler.HandleError(ExrInterop.StartRead(context, fileNameString, &contextData));
         }
     }
 
@@ -202,27 +202,23 @@ abstract internal unsafe partial class ExrReader : NativeObject
 
     private static ExrChannel CreateChannel(in ExrAttributeChannelListEntry channelEntry)
     {
-        var channel = new ExrChannel()
+        return new ExrChannel()
         {
             Name = ExrConvert.ToString(in channelEntry.Name),
             PixelType = channelEntry.PixelType,
             PerceptualTreatment = channelEntry.PerceptualTreatment,
             Sampling = new ExrAttributeVector2i(channelEntry.SamplingX, channelEntry.SamplingY)
         };
-
-        return channel;
     }
 
     private static ExrPreview CreatePreview(in ExrAttributePreview preview)
     {
-        var previewData = new ExrPreview()
+        return new ExrPreview()
         {
             Width = preview.Width,
             Height = preview.Height,
-            Data = ExrConvert.ToArray((void*)preview.Data, (int)preview.AllocSize)
+            Data = ExrConvert.ToArray(preview.Data, (int)preview.AllocSize)
         };
-
-        return previewData;
     }
 
     private ExrAttribute?[] ReadAttributes(int partIndex, ExrAttributeListAccessMode accessMode)
@@ -308,34 +304,33 @@ abstract internal unsafe partial class ExrReader : NativeObject
             {
                 ExrCodingChannelInfo* channelInfo = &decodePipeline.Channels[channelIndex];
 
-                string channelName = ExrConvert.ToString((void*)(*channelInfo).ChannelName);
+                string channelName = ExrConvert.ToString((*channelInfo).ChannelName);
                 sbyte bytesPerElement = (*channelInfo).BytesPerElement;
                 // The line stride is width times bytes per element; for example, 64 pixels of
                 // 2-byte half give 128 bytes.
-                int channelWidth = checked((*channelInfo).Width * bytesPerElement);
-                // Despite its name, this holds the channel's byte size within one chunk, meaning
-                // height times the line stride.
-                int channelHeight = checked((*channelInfo).Height * channelWidth);
+                int lineStride = checked((*channelInfo).Width * bytesPerElement);
+                // The channel's byte size within one chunk: height times the line stride.
+                int channelSize = checked((*channelInfo).Height * lineStride);
                 // The channel slices must together fit in the one unpacked buffer, laid out one
                 // after another.
-                if (channelWidth < 0 || channelHeight < 0 || channelHeight > unpackedSize - channelDataOffset)
+                if (lineStride < 0 || channelSize < 0 || channelSize > unpackedSize - channelDataOffset)
                 {
                     throw new InvalidDataException();
                 }
 
                 // Sized for the part's lines: the data window's height times the line stride.
-                var channelPixels = ExrPixels.Create(checked(channelWidth * (part.DataWindow.Max.Y - part.DataWindow.Min.Y + 1)));
+                var channelPixels = ExrPixels.Create(checked(lineStride * (part.DataWindow.Max.Y - part.DataWindow.Min.Y + 1)));
                 ExrChannel channel = part.Channels[channelName];
                 channel.Pixels = channelPixels;
                 channels[channelIndex] = channel;
-                channelSizes[channelIndex] = channelHeight;
+                channelSizes[channelIndex] = channelSize;
 
                 (*channelInfo).UserPixelStride = bytesPerElement;
-                (*channelInfo).UserLineStride = channelWidth;
+                (*channelInfo).UserLineStride = lineStride;
                 (*channelInfo).Data.DecodeToPtr = channelDataPtr;
 
-                channelDataPtr += channelHeight;
-                channelDataOffset += channelHeight;
+                channelDataPtr += channelSize;
+                channelDataOffset += channelSize;
             }
 
             for (int chunkIndex = 0; chunkIndex < chunkCount; chunkIndex++)
