@@ -39,11 +39,11 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
 
         // Only items with a renderer instance id can enter edit mode. A null target state only
         // leaves the current mode.
-        if (_placeholderEditState is { Item: { RendererInstanceID: { } instanceId }, Gizmo: var gizmo } arg)
+        if (_placeholderEditState is { Item: { RendererInstanceID: { } instanceId }, Gizmo: var gizmo } editState)
         {
             // Check if the relevant model has already been released as placeholder,
             // then it will be updated the next time an update loop occurs.
-            var itemModelKey = LiveModelKey(arg.Item);
+            var itemModelKey = LiveModelKey(editState.Item);
             // Edit mode is entered only while the item's live model is a PlaceholderModel. In any
             // other case _placeholderEditRendererState stays null, so a later update loop retries.
             if (_modelTypes[itemModelKey] != typeof(PlaceholderModel))
@@ -51,9 +51,9 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 return;
             }
 
-            GetLogger(LogArea.Interaction)?.Invoke("Entering placeholder edit mode", [arg.Item]);
+            GetLogger(LogArea.Interaction)?.Invoke("Entering placeholder edit mode", [editState.Item]);
             Verify(api.EnterPlaceholderEditMode(_modelRendererIds[itemModelKey], instanceId, gizmo));
-            _placeholderEditRendererState = arg;
+            _placeholderEditRendererState = editState;
         }
     }
 
@@ -576,7 +576,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             {
                 if (apiScope.TryGetMultiAssetPlacementApi(out var placementApi))
                 {
-                    var senseError = SceneEntityType.Unknown;
+                    var entityType = SceneEntityType.Unknown;
                     var threadId = Environment.CurrentManagedThreadId;
                     try
                     {
@@ -584,14 +584,14 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                             density: density,
                             randomRotation: randomRotation,
                             maximumOverlap: maximumOverlap, modelsApi: apiScope.GetModelsApi(),
-                            out var results, in senseError));
+                            out var results, in entityType));
 
                         mapping = modelKeys.Select(key => (ModelKey: key,
                                 MatrixData: results.ModelsMatrixData.TryGetValue(_modelRendererIds[key],
                                     out var matrices)
                                     // Extract matrices
                                     ? matrices.ModelsMatrixDataListStructs[..(int)matrices.ValidItemCount]
-                                        .Select(rational => new ChunkedMat4(rational.ToMat4x3()).ConsolidateCopy())
+                                        .Select(placement => new ChunkedMat4(placement.ToMat4x3()).ConsolidateCopy())
                                         .ToImmutableArray()
                                     // No placement points created for this model.
                                     : [])).ToImmutableDictionary(p => p.ModelKey, p => p.MatrixData);

@@ -464,7 +464,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
     {
         return item switch
         {
-            VisualSceneItem placeholder => GetSceneEntityType(_modelTypes[LiveModelKey(placeholder)]),
+            VisualSceneItem visualItem => GetSceneEntityType(_modelTypes[LiveModelKey(visualItem)]),
             SingleLightItem => SceneEntityType.Light,
             _ => throw new NotSupportedException(),
         };
@@ -489,20 +489,20 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
     {
         if (!liveItems.Any()) return null;
 
-        var hadError = new List<SceneModelException>();
+        var errors = new List<SceneModelException>();
 
         // Items are grouped by effect, with a null effect meaning removal, and then by entity
         // type. This gives one renderer call per effect and type pair. For example, 3 models and 2
         // placeholders sharing one effect make two calls.
         foreach (var effectGroup in liveItems.GroupBy(i => i.Effect))
         {
-            hadError.AddRange(UpdateItemEffectsInternal(
+            errors.AddRange(UpdateItemEffectsInternal(
                 effectGroup.Key,
                 // Split each effect group by scene entity type
                 effectGroup.GroupBy(GetSceneEntityType, item => item)));
         }
 
-        return hadError.Count == 0 ? null : new AggregateException(hadError);
+        return errors.Count == 0 ? null : new AggregateException(errors);
     }
 
     private List<SceneModelException> UpdateItemEffectsInternal(IVisualEffect? effect, IEnumerable<IGrouping<SceneEntityType, InteractiveSceneItem>> modelTypeGroups)
@@ -513,7 +513,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             return [new SceneModelException("Could not acquire interaction API.")];
         }
 
-        var hadError = new List<SceneModelException>();
+        var errors = new List<SceneModelException>();
         // entityResults is passed by ref and filled by the API. When the call fails, the error
         // message reads its Length, so it relies on the API having assigned it.
         EltadorResult[] entityResults = null!;
@@ -530,7 +530,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 : interactionApi.SetEntityHighlights(modelTypeGroup.Key, entityIds, effect, ref entityResults);
             if (result != EltadorResult.Success)
             {
-                hadError.Add(new SceneModelException($"Failed to update effects for {entityResults.Length} items: {result}"));
+                errors.Add(new SceneModelException($"Failed to update effects for {entityResults.Length} items: {result}"));
             }
             else
             {
@@ -539,12 +539,12 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 foreach (var (itemToUpdate, itemResult) in modelTypeGroup.Zip(entityResults))
                 {
                     if (itemResult != EltadorResult.Success)
-                        hadError.Add(new EffectUpdateException(itemToUpdate, itemResult));
+                        errors.Add(new EffectUpdateException(itemToUpdate, itemResult));
                 }
             }
         }
 
-        return hadError;
+        return errors;
 
         ModelEntityId ToModelEntityId(InteractiveSceneItem item)
         {

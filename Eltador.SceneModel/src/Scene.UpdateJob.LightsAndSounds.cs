@@ -160,22 +160,22 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             // removed from the scene, so all of their lights are torn down.
             KeyValuePair<ILightsProvider, LightsInstance>[] oldInstances = this._scene._lightProviderInstances.ExceptBy(this._lightJobItems.Select(ji => ji.SceneInstance.Item), kvp => kvp.Key).ToArray();
             List<InteractiveSceneItem> obsoleteInteractives = [];
-            foreach(var (oldITem, lightsInstance) in oldInstances) {
-                var lids = this._scene._lightIds[oldITem];
-                this._logger?.Invoke($"Removing {lids.Count} lights for removed item {oldITem}", null);
+            foreach(var (oldItem, lightsInstance) in oldInstances) {
+                var lids = this._scene._lightIds[oldItem];
+                this._logger?.Invoke($"Removing {lids.Count} lights for removed item {oldItem}", null);
                 foreach(var element in lids.ToArray()) {
                     EltadorResult resultLight = worldApi.RemoveLight(element.Value);
                     if(resultLight != EltadorResult.Ok) {
-                        this.OnError(new LightException(oldITem, $"Failed to remove light for from the renderer: {resultLight}"));
+                        this.OnError(new LightException(oldItem, $"Failed to remove light for from the renderer: {resultLight}"));
                     } else {
                         this._changes |= RendererUpdateCategories.Lights;
-                        this._changedObjects.Add(oldITem);
+                        this._changedObjects.Add(oldItem);
                     }
                     if((resultLight == EltadorResult.Ok || resultLight == EltadorResult.ErrObjectNotExisting)) {
                         lids.Remove(element.Key);
                     }
                 }
-                InteractiveSceneItem? interactive = AsSingleInteractiveLight(oldITem);
+                InteractiveSceneItem? interactive = AsSingleInteractiveLight(oldItem);
                 if(interactive?.RendererInstanceID is uint id) {
                     _scene._interactiveLightLookup.TryRemove(id, out _);
                     obsoleteInteractives.Add(interactive);
@@ -184,8 +184,8 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                 // The provider stays tracked while any light failed to be removed, so later jobs
                 // can retry the remaining ids.
                 if(lids.Count == 0) {
-                    this._scene._lightIds.TryRemove(oldITem, out _);
-                    this._scene._lightProviderInstances.TryRemove(oldITem, out _);
+                    this._scene._lightIds.TryRemove(oldItem, out _);
+                    this._scene._lightProviderInstances.TryRemove(oldItem, out _);
                 }
             }
             this.RemoveStaleEffects(obsoleteInteractives);

@@ -78,10 +78,9 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                     // changed.
                     if (result is EltadorResult.kOk or EltadorResult.kObjectDoesNotExist)
                     {
-                        var removableModelItem = groupInstance.Item;
                         // If the placeholder being edited is removed, edit mode is left first, so
                         // the renderer edit state never points at a vanished instance.
-                        if (removableModelItem == _scene._placeholderEditRendererState?.Item)
+                        if (groupInstance.Item == _scene._placeholderEditRendererState?.Item)
                         {
                             _scene.LeavePlaceholderEditModeInRenderer(placeholderApi);
                         }
@@ -153,28 +152,28 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                         }).ToArray();
                         _logger?.Invoke($"Adding {group.Count()} placeholder instances", group.Select(static t => t.NewInstance.Item));
                         placeholderApi.AddPlaceholderInstances(paramsList, out apiResults);
-                        var groupTranlationSet = _scene._groupTranslationItemSet;
-                        if (groupTranlationSet is not null)
+                        var groupTranslationSet = _scene._groupTranslationItemSet;
+                        if (groupTranslationSet is not null)
                         {
                             // Only new placeholders, those with no original instance, join the
                             // translation group. Re-added ones are not added again.
-                            var groupTranslationItemInstancesToAdd = group.Zip(paramsList).Where(t => t.Item1.OriginalInstance == default && groupTranlationSet.Contains(t.Item1.NewInstance.Item)).ToArray();
+                            var groupTranslationItemInstancesToAdd = group.Zip(paramsList).Where(t => t.Item1.OriginalInstance == default && groupTranslationSet.Contains(t.Item1.NewInstance.Item)).ToArray();
                             if (groupTranslationItemInstancesToAdd.Length != 0)
                             {
-                                var groupTranlationItems = groupTranslationItemInstancesToAdd.Select(static t => t.Item1.NewInstance.Item);
-                                _logger?.Invoke($"Adding {groupTranslationItemInstancesToAdd.Length} placeholder instances to group translation", groupTranlationItems);
+                                var groupTranslationItems = groupTranslationItemInstancesToAdd.Select(static t => t.Item1.NewInstance.Item);
+                                _logger?.Invoke($"Adding {groupTranslationItemInstancesToAdd.Length} placeholder instances to group translation", groupTranslationItems);
                                 // The results of the group call are not checked here.
                                 entityGroupApi.AddPlaceholderInstancesToEntityGroup(GroupTranslationGroupId, groupTranslationItemInstancesToAdd.Select(static t => t.Item2.Id), out var apiResult);
                                 var liveItems = _scene._groupTranslationLiveItems;
                                 if (liveItems is not null)
                                 {
-                                    liveItems.UnionWith(groupTranlationItems);
+                                    liveItems.UnionWith(groupTranslationItems);
                                 }
                                 else
                                 {
                                     // The first batch creates the live set; later batches merge
                                     // into it.
-                                    _scene._groupTranslationLiveItems = groupTranlationItems.ToHashSet();
+                                    _scene._groupTranslationLiveItems = groupTranslationItems.ToHashSet();
                                 }
                             }
                         }

@@ -252,8 +252,7 @@ namespace Eltador.SceneModel
                 // Only the head of the shared queue is checked. This Scene waits only when that
                 // entry belongs to it and has already started running.
                 proxy.UpdateQueue.TryPeek(out var work);
-                Task? updateTask = work.task;
-                if (updateTask is { Status: not TaskStatus.Created and not TaskStatus.WaitingForActivation }
+                if (work.task is { Status: not TaskStatus.Created and not TaskStatus.WaitingForActivation }
                     && work.scene == this)
                     pendingUpdateTask = work.task;
             });
@@ -441,9 +440,9 @@ namespace Eltador.SceneModel
         {
             var refreshedKeys = new List<object>(keys.Count);
             foreach (var key in keys)
-                if (!_updatedModelKeys.ContainsKey(key) && _modelRendererIds.TryGetValue(key, out uint refcountAtFirstEdit))
+                if (!_updatedModelKeys.ContainsKey(key) && _modelRendererIds.TryGetValue(key, out uint rendererIdAtFirstEdit))
                 {
-                    _updatedModelKeys[key] = refcountAtFirstEdit;
+                    _updatedModelKeys[key] = rendererIdAtFirstEdit;
                     refreshedKeys.Add(key);
                     // Ensure highlights are updated. More reliable than updating when the changes are cleared in response to the event below.
                     if (this.PlaceholderEditState is { Item: { RendererInstanceID: not null } modifiedItem } editState

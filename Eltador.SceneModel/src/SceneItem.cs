@@ -151,7 +151,7 @@ public abstract class SceneItem : INotifyPropertyChanged
     /// </summary>
     /// <remarks>
     /// Unfortunately, parent assignments can happen in constructors, where <c>this.Scene</c> is not yet completely initialized.
-    /// To support the use case of automatically sending children to the renderer when their parent is set (#3169),
+    /// To support the use case of automatically sending children to the renderer when their parent is set,
     /// this call to child Add/Detach happens at the top of all the observed property setters.
     /// Always initialize using observed property setters, to create Scene-synced hierarchies of arbitrary depth.
     /// Only created updates are allowed to not use observed properties, since this would prevent further hierarchy creation.
@@ -179,8 +179,7 @@ public abstract class SceneItem : INotifyPropertyChanged
 
     protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = "")
     {
-        var item = new PropertyChangedEventArgs(propertyName);
-        PropertyChanged?.Invoke(this, item);
+        PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         // Changing the parent moves the item in world space, so its cached world transform and its
         // descendants' caches are cleared.
@@ -282,7 +281,7 @@ public abstract class SceneItem : INotifyPropertyChanged
     {
         // An item whose child collection was never created reports no children, and the collection
         // is not created.
-        return (IEnumerable<SceneItem>?) sceneItem._children ?? Enumerable.Empty<SceneItem>();
+        return sceneItem._children ?? Enumerable.Empty<SceneItem>();
     }
 
     /// <summary>
