@@ -247,7 +247,7 @@ public class Setting
          var ret = cameraParams;
          // The UI value is a percentage; the camera takes a fraction, so the default 50 becomes
          // 0.5.
-         ret.Exposure = Value * 0.01f;
+         ret.Exposure = Value * RendererPercentageConsoleSetting.PercentageFactor;
          return ret;
       }
    }
@@ -264,7 +264,7 @@ public class Setting
       {
          var ret = cameraParams;
          // Percentage to fraction, as for exposure: 100 gives a DOF amount of 1.0.
-         ret.DofAmount = Value * 0.01f;
+         ret.DofAmount = Value * RendererPercentageConsoleSetting.PercentageFactor;
          return ret;
       }
    }
@@ -748,7 +748,7 @@ public class Setting
       /// Squares the percentage as a fraction: 50 is sent as 0.25, 100 as 1. The same value goes to
       /// both the star and the moon cvars.
       /// </summary>
-      public override string RendererValue => Settings.RendererSettings.ValueToString(Math.Pow(Value * 0.01f, 2));
+      public override string RendererValue => Settings.RendererSettings.ValueToString(Math.Pow(Value * RendererPercentageConsoleSetting.PercentageFactor, 2));
 
 #pragma warning disable CS8644
       public IEnumerable<(string rendererVariable, string rendererValue)> RendererSettings
@@ -793,7 +793,7 @@ public class Setting
       /// <summary>
       /// Fourth power of the percentage as a fraction: 50 is sent as 0.0625, 200 as 16.
       /// </summary>
-      public override string RendererValue => RendererSettings.ValueToString(Math.Pow(Value * 0.01f, LightBrightnessExp));
+      public override string RendererValue => RendererSettings.ValueToString(Math.Pow(Value * RendererPercentageConsoleSetting.PercentageFactor, LightBrightnessExp));
    }
 
    [RendererConsoleSetting<float>.CVar("g_windStrength")]
@@ -1027,7 +1027,7 @@ public class Setting
    public class CustomUiOverlayAnchor : SingleValueObject<int>
    {
       public CustomUiOverlayAnchor()
-         : base(7) // bottom left
+         : base((int)AnchorPoint.BOTTOM_LEFT)
       {
       }
    }

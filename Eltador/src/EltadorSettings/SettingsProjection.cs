@@ -98,15 +98,14 @@ namespace Eltador.EltadorSettings
         }
 
         /// <summary>
-        /// The parameter names are reversed relative to their role: entries from target are written
-        /// into source.
+        /// Writes every entry of source into target.
         /// </summary>
-        private static ISet<Type> ApplyLayeredData(SettingsData source, SettingsData target)
+        private static ISet<Type> ApplyLayeredData(SettingsData target, SettingsData source)
         {
             var settingsTypes = new HashSet<Type>();
-            foreach (var data in target.AllData)
+            foreach (var data in source.AllData)
             {
-                source.Set(data.Key, data.Value);
+                target.Set(data.Key, data.Value);
                 settingsTypes.Add(data.Key);
             }
 

@@ -238,7 +238,7 @@ namespace Eltador.EltadorSettings
             if (TryGetSettings(json, out var settings) &&
                 settings.TryGetPropertyValue("ArtisticMode", out var artisticModeSetting) &&
                 artisticModeSetting != null &&
-                artisticModeSetting["Value"]?.GetValue<int>() == 2) // Watercolor
+                artisticModeSetting["Value"]?.GetValue<int>() == (int)BasicTypes.ArtMode.WATERCOLOR)
             {
                 settings.TryAdd("SurfaceDetail", JsonSerializer.SerializeToNode(new Setting.SurfaceDetail{Value = 100f},
                     JsonContext.Default.SurfaceDetail));

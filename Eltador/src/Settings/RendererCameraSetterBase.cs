@@ -52,12 +52,11 @@ namespace Eltador.Settings
                 else if (!IsCurrentlyRenderingOrthographic(eltador))
                 {
                     // For now, user-specific orthographic scale (i.e. zoom level) will never be shared.
-                    CameraTransitionFlags newTransitionFlags = camera.ActiveFields.HasFlag(CameraFlags.OrthoWindow)
-                        ? CameraTransitionFlags.None
-                        : CameraTransitionFlags.NoOrthoWindow;
                     // NoOrthoWindow tells the renderer to leave the current window unchanged when
                     // the caller did not provide one.
-                    transitionFlags = newTransitionFlags;
+                    transitionFlags = camera.ActiveFields.HasFlag(CameraFlags.OrthoWindow)
+                        ? CameraTransitionFlags.None
+                        : CameraTransitionFlags.NoOrthoWindow;
 
                     camera.ProjectionType = ProjectionType.Orthographic;
                 }
@@ -168,10 +167,9 @@ namespace Eltador.Settings
                 else
                 {
                     // For now, user-specific orthographic scale (i.e. zoom level) will never be shared.
-                    CameraTransitionFlags newTransitionFlags = camera.ActiveFields.HasFlag(CameraFlags.OrthoWindow)
+                    transitionFlags = camera.ActiveFields.HasFlag(CameraFlags.OrthoWindow)
                         ? CameraTransitionFlags.None
                         : CameraTransitionFlags.NoOrthoWindow;
-                    transitionFlags = newTransitionFlags;
 
                     camera.ProjectionType = ProjectionType.Orthographic;
                 }

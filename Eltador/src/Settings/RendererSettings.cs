@@ -24,8 +24,7 @@ namespace Eltador.Settings
         public void Set<TSetting>(IEltadorInstance rendererInstance, string name, TSetting setting)
             where TSetting : ISingleValueObject
         {
-            string strValue = SettingToString(setting);
-            Set(rendererInstance, name, strValue);
+            Set(rendererInstance, name, SettingToString(setting));
         }
 
         internal static string ValueToString(object value)

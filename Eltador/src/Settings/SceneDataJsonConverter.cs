@@ -20,32 +20,32 @@ namespace Eltador.Settings
             using var jsonDocument = JsonDocument.ParseValue(ref reader);
             var rootElement = jsonDocument.RootElement;
 
-            // Version is required; a missing property throws here. Versions above 3 are refused
-            // because their layout is unknown to this reader.
+            // Version is required; a missing property throws here. Versions above the current one
+            // are refused because their layout is unknown to this reader.
             var version = rootElement.GetProperty("Version").GetInt32();
-            if (version > 3)
+            if (version > SceneData.CurrentVersion)
             {
                 throw new NotSupportedException($"Unsupported data version {version} for type {nameof(SceneData)}");
             }
 
             // Each section is optional, so files lacking a section still load with an empty
             // collection or an empty Guid.
-            var viewsElement = rootElement.TryGetProperty("Views", out var viewElement);
-            ViewData[] views = viewsElement
+            var hasViews = rootElement.TryGetProperty("Views", out var viewElement);
+            ViewData[] views = hasViews
                 ? JsonSerializer.Deserialize(viewElement, JsonContext.Default.ViewDataArray) ?? []
                 : [];
-            var visualSettingsPresetsElement = rootElement.TryGetProperty("VisualSettingsPresets", out var visualSettingsPresetsElm);
-            var visualSettingsPresets = visualSettingsPresetsElement
+            var hasVisualSettingsPresets = rootElement.TryGetProperty("VisualSettingsPresets", out var visualSettingsPresetsElm);
+            var visualSettingsPresets = hasVisualSettingsPresets
                 ? JsonSerializer.Deserialize(visualSettingsPresetsElm, JsonContext.Default.DictionaryGuidSettingsProjection)
                 : [];
 
-            var lightPresetsElement = rootElement.TryGetProperty("LightPresets", out var lightPresetsElm);
-            var lightPresets = lightPresetsElement
+            var hasLightPresets = rootElement.TryGetProperty("LightPresets", out var lightPresetsElm);
+            var lightPresets = hasLightPresets
                 ? JsonSerializer.Deserialize(lightPresetsElm, JsonContext.Default.DictionaryGuidLightPresetData)
                 : [];
 
-            var activeLightPresetElement = rootElement.TryGetProperty("ActiveLightPreset", out var activeLightPresetElm);
-            var activeLightPreset = activeLightPresetElement ? JsonSerializer.Deserialize(activeLightPresetElm, JsonContext.Default.Guid) : Guid.Empty;
+            var hasActiveLightPreset = rootElement.TryGetProperty("ActiveLightPreset", out var activeLightPresetElm);
+            var activeLightPreset = hasActiveLightPreset ? JsonSerializer.Deserialize(activeLightPresetElm, JsonContext.Default.Guid) : Guid.Empty;
 
             // Only version 1 stored sun latitude and longitude in radians; later versions are
             // already in degrees and must not be converted twice.
