@@ -140,7 +140,7 @@ public class ClusterGrowth
         // 65534 is above the 65519 limit in CheckYZSlice, so border voxels never count as a
         // foreign cluster.
         foreach (var border in _newBorders)
-            _grid[border] = (ClusterId)(ushort)65534;
+            _grid[border] = ClusterId.Border;
         foreach (var cluster in _newClusters)
             _grid[cluster] = id;
 
@@ -175,7 +175,7 @@ public class ClusterGrowth
         int CheckId(ushort clusterId) => clusterId switch
         {
             _ when (ClusterId)clusterId == id => 0b01,
-            _ when clusterId <= 65519 => 0b10,
+            _ when clusterId <= ClusterId.MaxId => 0b10,
             _ => 0,
         };
 

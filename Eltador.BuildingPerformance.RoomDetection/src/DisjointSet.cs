@@ -23,8 +23,7 @@ public class DisjointSet<T> where T : notnull
         }
 
         // Path compression: every node on the path is repointed straight at the root.
-        var t = _parent[x] = Find(p);
-        return t;
+        return _parent[x] = Find(p);
     }
 
     public void EnsureRoot(T newRoot)
@@ -91,8 +90,7 @@ public class BoundedDisjointSet
             return x;
         }
 
-        var t = _parent[x] = Find(_parent[x]);
-        return t;
+        return _parent[x] = Find(_parent[x]);
     }
 
     public void EnsureRoot(int newRoot)

@@ -45,7 +45,7 @@ public readonly struct IntPlane: IEquatable<IntPlane> {
     }
 
     public dvec3 ProjectToSpace(Point64 p) {
-        return ProjectToSpaceUnscaled(p, (double)_upscale);
+        return ProjectToSpaceUnscaled(p, _upscale);
     }
 
     /// <summary>

@@ -22,9 +22,9 @@ public class MaterialLookupBuilder {
     }
 
     public void Add(ivec3 location, FlatWorldMaterialId material, float weight) {
-        _counter.AddOrUpdate(location, hs => {
+        _counter.AddOrUpdate(location, weights => {
             // Repeated adds for the same voxel and material sum their weights.
-            hs.AddOrUpdate(material, c => c + weight);
+            weights.AddOrUpdate(material, c => c + weight);
         });
     }
 

@@ -14,7 +14,7 @@ namespace Eltador.BuildingPerformance.RoomDetection;
 /// cluster.
 /// </summary>
 public static class OpeningDetector {
-    private const ushort OpeningClusterId = 65533;
+    private const ushort OpeningClusterId = ClusterId.Opening;
 
     public static void MarkOpenings(ClusterWorld clusters, ImmutableDictionary<ivec3, Material> materials,
         IProgress<double>? progress = null) {
@@ -31,7 +31,7 @@ public static class OpeningDetector {
                     ref var c = ref clusters.Grid[x, y, z];
                     if (c.IsBorder && materials.TryGetValue(new ivec3(x, y, z), out var material) &&
                         MaterialIsLikelyOpening(material))
-                        c = (ClusterId)OpeningClusterId;
+                        c = OpeningClusterId;
                 }
         }
     }

@@ -345,7 +345,7 @@ public record struct Surface(
                 {
                     // Four quads are sharing an edge (or something like that)
                     // Record a point of this shared edge
-                    touchingPoints.Add((dvec3)(evt.pos * line.Axis + line.ReferencePoint) / (double)PrecisionUpscale);
+                    touchingPoints.Add((dvec3)(evt.pos * line.Axis + line.ReferencePoint) / PrecisionUpscale);
                 }
             }
         }

@@ -33,7 +33,7 @@ namespace Eltador.BuildingPerformance.RoomDetection
 			// an unset value in the cluster grid means that map at that index is not empty
 			var clusterMap = new VoxelGrid<ClusterId>(
 				size + 3,
-				(ClusterId)ushort.MaxValue
+				ClusterId.Unset
 			).GetView(IntBox.FromSize(new ivec3(2), size));
 
 			Logger.LogDebug($"Created cluster grid: ({clusterMap.Grid.Size}) size, {clusterMap.Grid.Size.Product()} voxels, {clusterMap.Grid.Buffer.Length * Unsafe.SizeOf<ClusterId>() * 1e-6:F3} MB");
@@ -180,12 +180,12 @@ namespace Eltador.BuildingPerformance.RoomDetection
 		{
 			// A cluster counts as too thin when its bounds span one voxel or less along any axis;
 			// 4x3x1 is erased, 2x2x2 is kept.
-			var temp = world.Clusters.Where(c => { var size = c.Bounds.Size; return !(size.x > 1 && size.y > 1 && size.z > 1); }).ToArray();
+			var clustersToErase = world.Clusters.Where(c => { var size = c.Bounds.Size; return !(size.x > 1 && size.y > 1 && size.z > 1); }).ToArray();
 
-			for (int i = 0; i < temp.Length; i++)
+			for (int i = 0; i < clustersToErase.Length; i++)
 			{
-				progress?.ReportStep(i, temp.Length);
-				var (id, bounds) = temp[i];
+				progress?.ReportStep(i, clustersToErase.Length);
+				var (id, bounds) = clustersToErase[i];
 				// For each index in the erase list
 				for (int z = bounds.Min.z; z <= bounds.Max.z; z++)
 				{
@@ -204,7 +204,7 @@ namespace Eltador.BuildingPerformance.RoomDetection
 			}
 			return world with
 			{
-				Clusters = world.Clusters.Except(temp).ToImmutableArray(),
+				Clusters = world.Clusters.Except(clustersToErase).ToImmutableArray(),
 			};
 		}
 

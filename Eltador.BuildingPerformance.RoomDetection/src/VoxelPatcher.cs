@@ -75,7 +75,7 @@ public static class VoxelPatcher
             var (minX, minY, minZ) = retainedBox.Min;
             var (maxX, maxY, maxZ) = retainedBox.Max;
 
-            var nc = numChanged;
+            var numChangedBefore = numChanged;
             // going 1 voxel outside of the box to optimize tile building
             for (var z = minZ; z < maxZ; z++)
             {
@@ -133,7 +133,7 @@ public static class VoxelPatcher
                 }
             }
             // Count the stats of the respective halts.
-            if (numChanged == nc)
+            if (numChanged == numChangedBefore)
             {
                 emptyForces++;
             }

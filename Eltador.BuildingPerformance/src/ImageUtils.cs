@@ -232,12 +232,12 @@ public static class ImageUtils
          var sourceLoadEnd = sourceBasePtr + source.Length;
          var sourceLoadBound = sourceLoadEnd - VectorByteWidth;
          var sourceLoadPtr = sourceBasePtr;
-         var destinSavEnd = destinBasePtr + destination.Length;
+         var destinSaveEnd = destinBasePtr + destination.Length;
          var destinSavePtr = destinBasePtr;
 
          // The full-vector loop stops 32 bytes before the end, so each 32-byte load stays inside
          // the source.
-         while (sourceLoadPtr < sourceLoadBound && destinSavEnd - destinSavePtr >= VectorByteWidth)
+         while (sourceLoadPtr < sourceLoadBound && destinSaveEnd - destinSavePtr >= VectorByteWidth)
          {
             var line = Vector256.Load(source: sourceLoadPtr);
             var shuffled = Vector256.Shuffle(vector: line, indices: shuffleMask);
@@ -249,7 +249,7 @@ public static class ImageUtils
          }
 
          // The last iteration is special so that there are no read or write overflows
-         while (destinSavePtr < destinSavEnd)
+         while (destinSavePtr < destinSaveEnd)
          {
             var residue = sourceLoadEnd - sourceLoadPtr;
             // The tail is copied into scratch space, so neither the load nor the store goes past
@@ -263,7 +263,7 @@ public static class ImageUtils
             unset.Store(destination: indexAccum);
 
             // Only the bytes still owed to the destination are written.
-            var copyRegion = Math.Min(val1: destinSavEnd - destinSavePtr, val2: destinDiv);
+            var copyRegion = Math.Min(val1: destinSaveEnd - destinSavePtr, val2: destinDiv);
             Unsafe.CopyBlock(destination: destinSavePtr, source: indexAccum, byteCount: (uint)copyRegion);
 
             sourceLoadPtr += sourceDiv;

@@ -183,8 +183,8 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
                         var normals = reader.ReadBlittable<vec3>();
                         var uvsFront = reader.ReadBlittable<vec2>();
                         var uvsBack = reader.ReadBlittable<vec2>();
-                        var materialFront = materialIdSerializer((FlatWorldMaterialId)reader.ReadInt32());
-                        var materialBack = materialIdSerializer((FlatWorldMaterialId)reader.ReadInt32());
+                        var materialFront = materialIdSerializer(reader.ReadInt32());
+                        var materialBack = materialIdSerializer(reader.ReadInt32());
                         var isVisible = reader.ReadBoolean();
                         var exportedFace = new ExportedFace
                         {
@@ -207,13 +207,11 @@ namespace Eltador.BuildingPerformance.RoomDetection.Serialization
                     };
                 case BinaryGeometryType.Json:
                     {
-                        ExportedModelContent content;
                         JToken token;
                         using (var textReader = new JsonTextReader(new StringReader(reader.ReadString())))
                             token = JToken.ReadFrom(textReader);
                         EnsureContentTypes(token);
-                        content = token.ToObject<ExportedModelContent>(JsonSerializer)!;
-                        return content;
+                        return token.ToObject<ExportedModelContent>(JsonSerializer)!;
                     }
                 default:
                     throw new SerializationException($"Invalid content type: {geometryTypeValue}");

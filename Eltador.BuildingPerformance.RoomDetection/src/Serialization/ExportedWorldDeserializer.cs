@@ -42,17 +42,17 @@ public class ExportedWorldDeserializer
         for (var i = 0; i < definitionCount; i++)
         {
             var id = reader.ReadInt32();
-            var content = reader.ReadContent(id => MaterialIdSerializer((FlatWorldMaterialId) id));
+            var content = reader.ReadContent(id => MaterialIdSerializer(id));
             FlatWorldDefinition definition = new()
             {
-                Id = (FlatWorldDefinitionId) id,
+                Id = id,
                 Content = content,
             };
             definitions.Add(definition);
 
-            _definitions[(FlatWorldDefinitionId)id] = new ExportedModelDefinition
+            _definitions[id] = new ExportedModelDefinition
             {
-                Id = new ExportId(new RemoteDefinitionId((FlatWorldDefinitionId)id)),
+                Id = new ExportId(new RemoteDefinitionId(id)),
                 Content = content,
             };
         }
@@ -71,11 +71,11 @@ public class ExportedWorldDeserializer
             var json = reader.ReadString();
             FlatWorldInstance instance = new()
             {
-                Id = (FlatWorldInstanceId) id,
-                DefinitionId = (FlatWorldDefinitionId) definitionId,
+                Id = id,
+                DefinitionId = definitionId,
                 Transformation = transformation,
-                FrontMaterialId = (FlatWorldMaterialId) frontMaterialId,
-                BackMaterialId = (FlatWorldMaterialId) backMaterialId,
+                FrontMaterialId = frontMaterialId,
+                BackMaterialId = backMaterialId,
                 IsReadonly = isReadonly,
                 FamilyClass = familyClass,
                 AssetParametricOptionsData = json,

@@ -156,7 +156,7 @@ public class ExportedWorldSerializer
 	{
 		if (!_materialIds.TryGetValue(material.Key, out var flatMaterialId))
 		{
-			flatMaterialId = (FlatWorldMaterialId)_nextMaterialId++;
+			flatMaterialId = _nextMaterialId++;
 			_materialIds.Add(material.Key, flatMaterialId);
 			_materialIdsReverse.Add(flatMaterialId, material.Key);
 		}

@@ -27,7 +27,7 @@ public static class ClusterShells
         for (var i = 0; i < count; ++i)
         {
             progress?.ReportStep(i, count);
-            var (clusterId, bounds) = clusterWorld.Clusters[(int)i];
+            var (clusterId, bounds) = clusterWorld.Clusters[i];
 
             // Growing by 2 gives the view a border, so the neighbour lookups at posO ± 1 below
             // stay inside it even for cells at the edge of the loop.

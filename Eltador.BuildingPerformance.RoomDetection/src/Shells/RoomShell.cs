@@ -9,7 +9,7 @@ namespace Eltador.BuildingPerformance.RoomDetection.Shells;
 /// </summary>
 public readonly record struct RoomShell(ImmutableArray<Surface> Surfaces, ImmutableArray<ImmutableArray<Surface>> Hollows)
 {
-    private const double VoxelSize = 0.35;
+    private const double VoxelSize = WorldAnalyzer.VoxelSize;
     private const double VoxelArea = VoxelSize * VoxelSize;
     private const double VoxelVolume = VoxelArea * VoxelSize;
 

@@ -328,8 +328,8 @@ public class ShellBuilder
             || directionIndex == Direction.Forward
             || directionIndex == Direction.Up;
         var points = isFront
-                   ? new[] { new Point64(rightStart * 10 / 2.0, forwardStart * 10 / 2.0), new Point64(rightEnd * 10 / 2.0, forwardStart * 10 / 2.0), new Point64(rightEnd * 10 / 2.0, forwardEnd * 10 / 2.0), new Point64(rightStart * 10 / 2.0, forwardEnd * 10 / 2.0) }
-                   : new[] { new Point64(rightStart * 10 / 2.0, forwardStart * 10 / 2.0), new Point64(rightStart * 10 / 2.0, forwardEnd * 10 / 2.0), new Point64(rightEnd * 10 / 2.0, forwardEnd * 10 / 2.0), new Point64(rightEnd * 10 / 2.0, forwardStart * 10 / 2.0) };
+                   ? new[] { new Point64(rightStart * Surface.PrecisionUpscale / 2.0, forwardStart * Surface.PrecisionUpscale / 2.0), new Point64(rightEnd * Surface.PrecisionUpscale / 2.0, forwardStart * Surface.PrecisionUpscale / 2.0), new Point64(rightEnd * Surface.PrecisionUpscale / 2.0, forwardEnd * Surface.PrecisionUpscale / 2.0), new Point64(rightStart * Surface.PrecisionUpscale / 2.0, forwardEnd * Surface.PrecisionUpscale / 2.0) }
+                   : new[] { new Point64(rightStart * Surface.PrecisionUpscale / 2.0, forwardStart * Surface.PrecisionUpscale / 2.0), new Point64(rightStart * Surface.PrecisionUpscale / 2.0, forwardEnd * Surface.PrecisionUpscale / 2.0), new Point64(rightEnd * Surface.PrecisionUpscale / 2.0, forwardEnd * Surface.PrecisionUpscale / 2.0), new Point64(rightEnd * Surface.PrecisionUpscale / 2.0, forwardStart * Surface.PrecisionUpscale / 2.0) };
         return new Path64(points);
     }
 
@@ -348,28 +348,28 @@ public class ShellBuilder
     {
         // Indices 0, 1 and the last two along each axis are never scanned, so the loops cover 2 up
         // to Size - 3.
-        var rMaxIndex = layout.SizeRight - 2;
-        var fMaxIndex = layout.SizeForward - 2;
-        var uMaxIndex = layout.SizeUp - 2;
+        var rMaxIndex = layout.SizeRight - InsetCount;
+        var fMaxIndex = layout.SizeForward - InsetCount;
+        var uMaxIndex = layout.SizeUp - InsetCount;
         var strideMaskCount = layout.StrideMaskCount;
         var planeMaskCount = layout.PlaneMaskCount;
         var baseDirectionOffset = layout.DirectionMaskStart;
         var baseExteriorOffset = layout.ExteriorMaskStart;
         var direction = layout.Direction;
         var front = direction == Direction.Left || direction == Direction.Forward || direction == Direction.Up ? 1 : 2;
-        for (int up = 2; up < uMaxIndex; ++up)
+        for (int up = InsetCount; up < uMaxIndex; ++up)
         {
             // Front faces sit on the near side of their cell and back faces one unit further out;
             // with cells two per unit, up 4 gives 2.0 for the front and 2.5 for the back.
-            var intPlane = new IntPlane(direction, (up + front - 1) / 2.0, 10);
+            var intPlane = new IntPlane(direction, (up + front - 1) / 2.0, Surface.PrecisionUpscale);
             var plane = masks.Slice(baseDirectionOffset + (up * planeMaskCount), planeMaskCount);
             var planeExterior = exterior.Slice(baseExteriorOffset + (up * planeMaskCount), planeMaskCount);
-            for (int right = 2, forward = 2; forward < fMaxIndex; )
+            for (int right = InsetCount, forward = InsetCount; forward < fMaxIndex; )
             {
                 var r = SeekRight(plane.Slice(forward * strideMaskCount, strideMaskCount), right);
                 if (r < 0)
                 {
-                    right = 2;
+                    right = InsetCount;
                     ++forward;
                     continue;
                 }
@@ -410,7 +410,7 @@ public class ShellBuilder
                 right = rEnd + 1;
                 if (right >= rMaxIndex)
                 {
-                    right = 2;
+                    right = InsetCount;
                     ++forward;
                 }
             }
@@ -446,7 +446,7 @@ public class ShellBuilder
             _sizeRight = UnsafeEx.GetElementRef<ivec3, int>(in size, (int)axisRight);
             _sizeForward = UnsafeEx.GetElementRef<ivec3, int>(in size, (int)axisForward);
             _sizeUp = UnsafeEx.GetElementRef<ivec3, int>(in size, (int)axisUp);
-            _strideMaskCount = SizeRight >> 6;
+            _strideMaskCount = SizeRight >> OffsetBitShift;
             _planeMaskCount = SizeForward * StrideMaskCount;
             _cubeMaskCount = SizeUp * PlaneMaskCount;
             _direction = direction;

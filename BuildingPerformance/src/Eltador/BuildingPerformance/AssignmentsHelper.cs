@@ -15,7 +15,7 @@ namespace Eltador.BuildingPerformance
         /// </summary>
         internal static int[] GetAuctionAssignments(int objectsCount, List<int[]> voting)
         {
-            var assignments = new int[objectsCount];
+            var prices = new int[objectsCount];
             var ownership = Enumerable.Repeat(-1, objectsCount).ToArray();
             var votersQueue = new Queue<int>(Enumerable.Range(0, voting.Count));
             while (votersQueue.TryDequeue(out var voter))
@@ -27,7 +27,7 @@ namespace Eltador.BuildingPerformance
                     // Scaling by objectsCount + 1 lets one preference unit outweigh every price
                     // rise the object can collect. Example: 4 objects, vote 3, price 2 gives
                     // 5*3-2=13.
-                    var bid = (objectsCount + 1) * voting[voter][i] - assignments[i];
+                    var bid = (objectsCount + 1) * voting[voter][i] - prices[i];
                     // Strict comparison keeps the lowest index on ties, and a bid that is zero or
                     // negative never wins.
                     if (bid > bestBid)
@@ -46,7 +46,7 @@ namespace Eltador.BuildingPerformance
                     ownership[bestObject] = voter;
                     // Each win raises the price by one, so contested objects get more expensive
                     // and the loop ends.
-                    assignments[bestObject]++;
+                    prices[bestObject]++;
                 }
             }
             return ownership;

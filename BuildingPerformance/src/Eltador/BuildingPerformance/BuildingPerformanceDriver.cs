@@ -306,15 +306,15 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
 
     private static ImmutableArray<DetectedRoom> CreateDetectedRooms(in Cache cache)
     {
-        var detectedRoomsBuilder = new DetectedRoom[cache.RoomIds.Length];
-        for (var i = 0; i < detectedRoomsBuilder.Length; i++)
+        var detectedRooms = new DetectedRoom[cache.RoomIds.Length];
+        for (var i = 0; i < detectedRooms.Length; i++)
         {
             var roomId = cache.RoomIds[i];
-            detectedRoomsBuilder[i] = new DetectedRoom(roomId, cache.Detection.Floors[cache.Detection.FloorIndices[i]].Building, cache.Detection.FloorIndices[i],
+            detectedRooms[i] = new DetectedRoom(roomId, cache.Detection.Floors[cache.Detection.FloorIndices[i]].Building, cache.Detection.FloorIndices[i],
                 cache.UserAssignedNames.GetValueOrDefault(roomId), cache.UserAssignedRoomTypes.GetValueOrDefault(roomId), cache.RoomTypesAreIgnored[i], cache.RoomGeometries[i],
                 cache.RoomFloorAreas[i]);
         }
-        return ImmutableCollectionsMarshal.AsImmutableArray(detectedRoomsBuilder);
+        return ImmutableCollectionsMarshal.AsImmutableArray(detectedRooms);
     }
 
     private static RoomGeometry CreateRoomGeometry(RoomShell shell, WorldSpace space)
@@ -351,8 +351,8 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
         }
 
         var p = (vec3)space.VoxelToWorldGraph.ApplyTo((vec3)ivec3.Zero);
-        var world = new mat3(space.VoxelToWorldGraph.ToFloatMat4());
-        return new RoomGeometry(new RoomTransformation(world, p), new RoomMesh([.. vertices], [.. indices]));
+        var rotationScale = new mat3(space.VoxelToWorldGraph.ToFloatMat4());
+        return new RoomGeometry(new RoomTransformation(rotationScale, p), new RoomMesh([.. vertices], [.. indices]));
     }
 
     public async Task<AnalysisResult> RunAnalysisAsync(BuildingPerformanceSettings settings, IProgress<double> progress, CancellationToken cancellationToken = default)

@@ -204,7 +204,7 @@ internal class BuildingPerformanceReportGenerator(BuildingPerformanceDriver buil
     /// </summary>
     private static OverviewReport GenerateOverview(in BuildingPerformanceDriver.Cache cache)
     {
-        var overview = new OverviewReport
+        return new OverviewReport
         {
             TimestampUtc = cache.SimulationResult.Timestamp,
             GeoLocation = cache.SimulationResult.Settings.GeoLocation,
@@ -221,7 +221,5 @@ internal class BuildingPerformanceReportGenerator(BuildingPerformanceDriver buil
             FloorCount = cache.FloorIds.Length,
             RoomCount = cache.RoomIds.Length,
         };
-
-        return overview;
     }
 }

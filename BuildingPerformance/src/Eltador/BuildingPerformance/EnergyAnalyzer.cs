@@ -67,7 +67,7 @@ internal class EnergyAnalyzer
         mte_csharp.init_logging_ex(MteLogger, ixrarix.mte.logging.Severity.Info, ixrarix.mte.logging.Severity.None, string.Empty);
     }
 
-    public MteModel BuildModel(ImmutableArray<(RoomId Id, int Floor, int X, int Y, RoomShell RoomShell, RoomType? RoomType)> roomData,
+    public MteModel BuildModel(ImmutableArray<(RoomId Id, int Index, int FloorIndex, int BuildingIndex, RoomShell RoomShell, RoomType? RoomType)> roomData,
         dmat4 voxelToMte, BuildingPerformanceSettings settings, IProgress<double>? progress = null,
         CancellationToken cancellationToken = default)
     {
@@ -153,9 +153,7 @@ internal class EnergyAnalyzer
 
                 for (var i = 0; i < roomData.Length; i++)
                 {
-                    // The second tuple element is the floor, yet it is used below as the room's
-                    // display index and in its guid.
-                    var (id, index, x, y, roomShell, roomType) = roomData[i];
+                    var (id, index, floorIndex, buildingIndex, roomShell, roomType) = roomData[i];
 
                     cancellationToken.ThrowIfCancellationRequested();
                     var surfaceCount = roomShell.Surfaces.Length;
@@ -163,7 +161,7 @@ internal class EnergyAnalyzer
                     Logger.LogInformation($"Adding room {index + 1}/{roomData.Length} (ID: {id}, surfaces: {surfaceCount}, openings: {openingCount})");
                     var spaceDescription = new Space
                     {
-                        type = SpaceType.Standard, name = $"Room {index}", guid = RoomIndices.Format(y, x, index)
+                        type = SpaceType.Standard, name = $"Room {index}", guid = RoomIndices.Format(buildingIndex, floorIndex, index)
                     };
                     if (roomType.HasValue)
                     {

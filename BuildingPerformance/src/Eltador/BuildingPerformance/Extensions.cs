@@ -107,7 +107,7 @@ public class FloorRediscovery : IFloorRediscovery
         var floorCount = floorIndices.Max() + 1;
 
         var bidsList = new List<int[]>();
-        var newFp2Row = new Dictionary<FloorId, int>();
+        var rowByKnownFloorId = new Dictionary<FloorId, int>();
         var rowList = new List<FloorId>();
 
         for (var i = 0; i < rediscoveredRooms.Count; i++)
@@ -116,16 +116,16 @@ public class FloorRediscovery : IFloorRediscovery
 
             // Each known floor gets one bid row, made on first match. A cell counts how many of
             // its rooms now sit on each floor, e.g. 3 rooms on floor 1 give row[1] = 3.
-            foreach (var (fp, foundFp) in _knownFingerprints)
+            foreach (var (knownFloorId, knownFingerprint) in _knownFingerprints)
             {
                 var foundRoomId = rediscoveredRooms[i];
-                if (foundFp.ContainedRooms.Contains(foundRoomId))
+                if (knownFingerprint.ContainedRooms.Contains(foundRoomId))
                 {
-                    ref var row = ref newFp2Row.GetValueRefOrAddDefault(fp, out var exists);
+                    ref var row = ref rowByKnownFloorId.GetValueRefOrAddDefault(knownFloorId, out var exists);
                     if (!exists)
                     {
                         row = bidsList.Count;
-                        rowList.Add(fp);
+                        rowList.Add(knownFloorId);
                         bidsList.Add(new int[floorCount]);
                     }
 

@@ -56,8 +56,7 @@ public class RoomRediscovery : IRoomRediscovery
     private static RoomFingerprint[] GetFingerprints(IReadOnlyList<RoomShell> shells, IReadOnlyList<Floor> floors, IReadOnlyList<int> floorIndices, dvec3 gridOrigin)
     {
         // Shells and floorIndices are paired by position: shell i uses floors[floorIndices[i]].
-        var currentFingerprints = shells.Select((s,i) => GenerateFingerprint(s, floors[floorIndices[i]].Elevation, gridOrigin)).ToArray();
-        return currentFingerprints;
+        return shells.Select((s,i) => GenerateFingerprint(s, floors[floorIndices[i]].Elevation, gridOrigin)).ToArray();
     }
 
     private RoomId[] GetIds(RoomFingerprint[] currentFingerprints)
@@ -103,16 +102,16 @@ public class RoomRediscovery : IRoomRediscovery
         
         var corresponding = new RoomId[currentFingerprints.Length];
         var correspondingFound = new bool[currentFingerprints.Length];
-        var correspondingIdCounts = new HashSet<RoomId>();
+        var usedPreviousIds = new HashSet<RoomId>();
         foreach (var (prevId, currInd, _) in overlaps)
         {
-            if (correspondingIdCounts.Contains(prevId) || correspondingFound[currInd])
+            if (usedPreviousIds.Contains(prevId) || correspondingFound[currInd])
             {
                 continue;
             }
 
             corresponding[currInd] = prevId;
-            correspondingIdCounts.Add(prevId);
+            usedPreviousIds.Add(prevId);
             correspondingFound[currInd] = true;
         }
 

@@ -167,8 +167,8 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         var strategyVersion = GetStrategyVersion(classifiedObjects);
         Contract.Assert(strategyVersion is 0 or 1);
 
-        var existingRooms                       = DeserializeObjects(classifiedObjects, IdKind.Room, DeserializeRoom);
-        List<StoredData<PersistentRoomData>> ts = new();
+        var existingRooms                                = DeserializeObjects(classifiedObjects, IdKind.Room, DeserializeRoom);
+        List<StoredData<PersistentRoomData>> toSerialize = new();
 
         foreach (var room in rooms)
         {
@@ -178,7 +178,7 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
                 {
                     // Only the name and type are replaced. The version is kept, so an outdated
                     // record still fails RoomHasChanged and is rewritten again next time.
-                    ts.Add(existingRoom with { Data = existingRoom.Data with { Name = room.Name, Type = room.Type } });
+                    toSerialize.Add(existingRoom with { Data = existingRoom.Data with { Name = room.Name, Type = room.Type } });
                 }
             }
             else
@@ -188,8 +188,8 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
             }
         }
 
-        var transaction = new List<CadEmbeddedDataOperation>(ts.Count);
-        SerializeObjects(ts, SerializeRoom, transaction);
+        var transaction = new List<CadEmbeddedDataOperation>(toSerialize.Count);
+        SerializeObjects(toSerialize, SerializeRoom, transaction);
         await ProcessTransactionAsync(transaction, strategyVersion).ConfigureAwait(false);
     }
 
@@ -351,7 +351,7 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         transaction.AddRange(candidates.Select(x => getId(x.Data)).Select(id => new DeleteEmbeddedDataOperation { Identifier = new DataObjectIdentifier(id.ToGuid(), string.Empty) }));
     }
 
-    private void AddNewZombies<TId, TData>(Dictionary<TId, StoredData<TData>> existingObjects, IEnumerable<TId> detectedIds, List<StoredData<TData>> transaction)
+    private void AddNewZombies<TId, TData>(Dictionary<TId, StoredData<TData>> existingObjects, IEnumerable<TId> detectedIds, List<StoredData<TData>> toSerialize)
     {
         DateTime now = _timeProvider.UtcNow;
         // Stored objects missing from this detection run are stamped with the current time once.
@@ -360,12 +360,12 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         {
             if (!existingObject.ZombieSinceUtc.HasValue)
             {
-                transaction.Add(existingObject with { ZombieSinceUtc = now });
+                toSerialize.Add(existingObject with { ZombieSinceUtc = now });
             }
         }
     }
 
-    private static void AddNewObjects<TId, TData>(Dictionary<TId, StoredData<TData>> existingObjects, IReadOnlyCollection<TData> detectedObjects, int dataVersion, Func<TData, TId> getId, List<StoredData<TData>> transaction)
+    private static void AddNewObjects<TId, TData>(Dictionary<TId, StoredData<TData>> existingObjects, IReadOnlyCollection<TData> detectedObjects, int dataVersion, Func<TData, TId> getId, List<StoredData<TData>> toSerialize)
         where TData : IEquatable<TData>
     {
         foreach (var detectedObject in detectedObjects)
@@ -375,7 +375,7 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
             // object that is detected again is revived.
             if (!existingObjects.TryGetValue(getId(detectedObject), out var existingObject) || existingObject.ZombieSinceUtc.HasValue || HasChanged(detectedObject, existingObject, dataVersion))
             {
-                transaction.Add(new StoredData<TData>(dataVersion, default, detectedObject));
+                toSerialize.Add(new StoredData<TData>(dataVersion, default, detectedObject));
             }
         }
     }
@@ -410,12 +410,12 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         // re-marked in the same transaction if it is detected again.
         DeleteOldZombies(existingRooms.Values, x => new(IdKind.Room, x.Id.Id), RoomCountThresholdForDeletion, transaction);
 
-        List<StoredData<PersistentRoomData>> ts = new();
-        AddNewObjects(existingRooms, detectedRooms, CurrentRoomDataVersion, x => x.Id, ts);
+        List<StoredData<PersistentRoomData>> toSerialize = new();
+        AddNewObjects(existingRooms, detectedRooms, CurrentRoomDataVersion, x => x.Id, toSerialize);
         // Objects are added before stale marking, and the two sets are disjoint because stale ones
         // are not in the detected ids. Each id is therefore written at most once per transaction.
-        AddNewZombies(existingRooms, detectedRooms.Select(x => x.Id), ts);
-        SerializeObjects(ts, SerializeRoom, transaction);
+        AddNewZombies(existingRooms, detectedRooms.Select(x => x.Id), toSerialize);
+        SerializeObjects(toSerialize, SerializeRoom, transaction);
     }
 
     private static bool RoomHasChanged(in RoomConfigUpdate room, in StoredData<PersistentRoomData> existing) =>
@@ -454,10 +454,10 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         var existingFloors = DeserializeObjects(classifiedObjects, IdKind.Floor, DeserializeFloor);
         DeleteOldZombies(existingFloors.Values, x => new(IdKind.Floor, x.Id.Id), FloorCountThresholdForDeletion, transaction);
 
-        List<StoredData<PersistentFloorData>> ts = new();
-        AddNewObjects(existingFloors, detectedFloors, CurrentFloorDataVersion, x => x.Id, ts);
-        AddNewZombies(existingFloors, detectedFloors.Select(x => x.Id), ts);
-        SerializeObjects(ts, SerializeFloor, transaction);
+        List<StoredData<PersistentFloorData>> toSerialize = new();
+        AddNewObjects(existingFloors, detectedFloors, CurrentFloorDataVersion, x => x.Id, toSerialize);
+        AddNewZombies(existingFloors, detectedFloors.Select(x => x.Id), toSerialize);
+        SerializeObjects(toSerialize, SerializeFloor, transaction);
     }
 
     private static void ValidateFloor(in PersistentFloorData floor)
@@ -490,10 +490,10 @@ internal class WorldAnalysisDocumentStorage : IWorldAnalysisStorage
         var existingBuildings = DeserializeObjects(classifiedObjects, IdKind.Building, DeserializeBuilding);
         DeleteOldZombies(existingBuildings.Values, x => new(IdKind.Building, x.Id.Id), BuildingCountThresholdForDeletion, transaction);
 
-        List<StoredData<PersistentBuildingData>> ts = new();
-        AddNewObjects(existingBuildings, detectedBuildings, CurrentBuildingDataVersion, x => x.Id, ts);
-        AddNewZombies(existingBuildings, detectedBuildings.Select(x => x.Id), ts);
-        SerializeObjects(ts, SerializeBuilding, transaction);
+        List<StoredData<PersistentBuildingData>> toSerialize = new();
+        AddNewObjects(existingBuildings, detectedBuildings, CurrentBuildingDataVersion, x => x.Id, toSerialize);
+        AddNewZombies(existingBuildings, detectedBuildings.Select(x => x.Id), toSerialize);
+        SerializeObjects(toSerialize, SerializeBuilding, transaction);
     }
 
     private static void ValidateBuilding(in PersistentBuildingData building)

@@ -74,9 +74,8 @@ internal class AnalyzeCommand : ICliModule
 			foreach (var variable in ResultVariables.All)
 				results.add_request_variable(variable);
 
-			var progressReporter = progressForwarder;
-			var status = Mte.run_apache(dataStore, string.Empty, results, 0,
-			                            progressReporter, (Key)modelId, string.Empty,
+			var status = Mte.run_apache(dataStore, string.Empty, results, MteModel.SimulationId,
+			                            progressForwarder, (Key)modelId, string.Empty,
 			                            Mte.maximum_apache_version);
 			// A non-success status is reported over IPC and exits with -1, so the parent sees a
 			// failure message and the exit code together.

@@ -63,7 +63,7 @@ public readonly struct AssumptionResultData
                 var thermalData = mte.get_thermal_space_data(spaceSummary.mte_id);
                 var heatingSetting = GetThermalSettings(thermalData.heating);
                 var coolingSetting = GetThermalSettings(thermalData.cooling);
-                var dwhGain = GetDomesticWaterHeating(thermalData, logger);
+                var dhwGain = GetDomesticWaterHeating(thermalData, logger);
                 var infiltration = GetInfiltration(mte, spaceSummary, thermalData, logger);
                 var (lightingGain, equipmentGain, occupancyGain) = GetInternalGains(mte, spaceSummary, thermalData);
 
@@ -75,8 +75,8 @@ public readonly struct AssumptionResultData
                     CoolingOperationProfile = GetProfileName(mte, coolingSetting.Profile),
                     CoolingSetpoint = coolingSetting.Setpoint,
                     CoolingPlantRadiantFraction = coolingSetting.RadiantFraction,
-                    DomesticHotWaterConsumption = dwhGain.Consumption,
-                    DomesticHotWaterConsumptionPattern = GetVariationProfile(mte, [dwhGain.Profile]),
+                    DomesticHotWaterConsumption = dhwGain.Consumption,
+                    DomesticHotWaterConsumptionPattern = GetVariationProfile(mte, [dhwGain.Profile]),
                     InfiltrationMaxFlow = infiltration.MaxFlow,
                     InfiltrationVariationProfile = GetProfileName(mte, infiltration.Profile),
                     LightingSensibleGain = lightingGain.Sensible,
@@ -192,12 +192,12 @@ public readonly struct AssumptionResultData
                     continue;
                 }
 
-                var unitIndex = airExchange.air_change_units;
-                if (unitIndex != global::ixrarix.mte.thermal.AirExchangeAirChangeUnits.AirChanges)
+                var airChangeUnits = airExchange.air_change_units;
+                if (airChangeUnits != global::ixrarix.mte.thermal.AirExchangeAirChangeUnits.AirChanges)
                 {
                     // Entries in any unit other than air changes are logged and skipped. They do
                     // not count toward the maximum.
-                    logger.LogError($"Unexpected air exchange type {unitIndex}");
+                    logger.LogError($"Unexpected air exchange type {airChangeUnits}");
                     continue;
                 }
 

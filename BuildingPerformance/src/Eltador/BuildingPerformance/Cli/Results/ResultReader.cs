@@ -134,13 +134,11 @@ public static class ResultReader
 
     internal static double GetTotalPeak(ISimulationResult result, Range? range = null)
     {
-        var sum = result.GetResult(
+        return WattToKilowatt(result.GetResult(
             [
                 "prm/spaceHeating",
                 "prm/spaceCooling"
-            ], range);
-
-        return WattToKilowatt(sum.Max);
+            ], range).Max);
     }
 
     internal static (int Index, double Max) GetTotalHeatingPeakLoad(ISimulationResult result, Range? range = null) =>
@@ -248,7 +246,7 @@ public static class ResultReader
     private static bool IsRoomComfortable(in VariableResult pmvMin, in VariableResult pmvMax,
         (float PmvMin, float PmvMax) pmvComfortRange)
     {
-        var (incomfortableCount, comfortableCount) = (0, 0);
+        var (uncomfortableCount, comfortableCount) = (0, 0);
         for (var i = 0; i < pmvMin.Count; i++)
         {
             var min = pmvMin[i];
@@ -262,14 +260,14 @@ public static class ResultReader
             // partial overlap counts as comfortable.
             if (min > pmvComfortRange.PmvMax || max < pmvComfortRange.PmvMin)
             {
-                incomfortableCount++;
+                uncomfortableCount++;
                 continue;
             }
 
             comfortableCount++;
         }
 
-        var count = comfortableCount + incomfortableCount;
+        var count = comfortableCount + uncomfortableCount;
         return comfortableCount >= count * 0.99; // at least 99% of the values must be within the range
     }
 
@@ -399,15 +397,15 @@ public static class ResultReader
     private static double CalculateProRataVariable(VariableResult roomLoadResult, VariableResult systemLoadResult,
         VariableResult systemEnergyResult)
     {
-        var roomHeatingLoadSum = roomLoadResult.Sum;
-        var systemHeatingLoadSum = systemLoadResult.Sum;
+        var roomLoadSum = roomLoadResult.Sum;
+        var systemLoadSum = systemLoadResult.Sum;
 
         var energySum = systemEnergyResult.Sum;
 
-        if (systemHeatingLoadSum < Epsilon)
+        if (systemLoadSum < Epsilon)
             return 0;
 
-        return WattToKilowatt(roomHeatingLoadSum / systemHeatingLoadSum * energySum);
+        return WattToKilowatt(roomLoadSum / systemLoadSum * energySum);
     }
 
     /// <summary>
@@ -420,14 +418,14 @@ public static class ResultReader
         var peakEnergy = 0.0;
         for (var i = 0; i < roomLoadResult.Count; i++)
         {
-            var roomHeatingLoad = roomLoadResult[i];
-            var systemHeatingLoad = systemLoadResult[i];
+            var roomLoad = roomLoadResult[i];
+            var systemLoad = systemLoadResult[i];
             var energyCurrent = systemEnergyResult[i];
-            if (systemHeatingLoad < Epsilon)
+            if (systemLoad < Epsilon)
                 continue;
 
-            var heatingEnergyCurrent = roomHeatingLoad / systemHeatingLoad * energyCurrent;
-            peakEnergy = Math.Max(peakEnergy, heatingEnergyCurrent);
+            var energyShare = roomLoad / systemLoad * energyCurrent;
+            peakEnergy = Math.Max(peakEnergy, energyShare);
         }
 
         return WattToKilowatt(peakEnergy);
@@ -439,13 +437,13 @@ public static class ResultReader
     private static double CalculateProRataVariableAt(int index, VariableResult roomLoadResult,
         VariableResult systemLoadResult, VariableResult systemEnergyResult)
     {
-        var roomHeatingLoad = roomLoadResult[index];
-        var systemHeatingLoad = systemLoadResult[index];
+        var roomLoad = roomLoadResult[index];
+        var systemLoad = systemLoadResult[index];
         var energyCurrent = systemEnergyResult[index];
-        if (systemHeatingLoad < Epsilon)
+        if (systemLoad < Epsilon)
             return 0;
 
-        return WattToKilowatt(roomHeatingLoad / systemHeatingLoad * energyCurrent);
+        return WattToKilowatt(roomLoad / systemLoad * energyCurrent);
     }
 
     #endregion

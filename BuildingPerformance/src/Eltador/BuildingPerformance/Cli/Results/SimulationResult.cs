@@ -151,7 +151,7 @@ public readonly struct SimulationResultData
 			using var roomsInfo = new ixrarix.std.ModelSpaceInfoArray();
 			// If the space info is not available, there are no rooms, and so no floors, buildings
 			// or room and system variables.
-			if (!results.get_all_space_info(simulation_id: 0, roomsInfo))
+			if (!results.get_all_space_info(simulation_id: MteModel.SimulationId, roomsInfo))
 			{
 				return [];
 			}
@@ -178,7 +178,7 @@ public readonly struct SimulationResultData
 			}
 			// Rooms are sorted by index so that a room's position matches its Index, which floors
 			// and buildings depend on.
-			rooms.AsSpan().Sort((v, cs) => v.Index.CompareTo(cs.Index));
+			rooms.AsSpan().Sort((a, b) => a.Index.CompareTo(b.Index));
 
 			return rooms;
 		}
@@ -202,7 +202,7 @@ public readonly struct SimulationResultData
 				FloorIndices = [.. buildingRooms.Select(r => r.FloorIndex).Distinct().Order()],
 				RoomIndices = [.. buildingRooms.Select(r => r.Index).Order()],
 			})
-			.OrderBy(id => id.Index)
+			.OrderBy(building => building.Index)
 			.ToArray();
 
 		Dictionary<ResultVariable, VariableResult> ReadVariables()
@@ -245,9 +245,9 @@ public readonly struct SimulationResultData
 
 			var found = variable.Group switch
 			{
-				ResultVariableGroup.Global => results.get_results(simulation_id: 0, variable.Path, result),
-				ResultVariableGroup.Space => results.get_space_results(simulation_id: 0, variable.Scope, variable.Path, result),
-				ResultVariableGroup.System => results.get_results(simulation_id: 0, variable.Path.Replace("*", variable.Scope), result),
+				ResultVariableGroup.Global => results.get_results(simulation_id: MteModel.SimulationId, variable.Path, result),
+				ResultVariableGroup.Space => results.get_space_results(simulation_id: MteModel.SimulationId, variable.Scope, variable.Path, result),
+				ResultVariableGroup.System => results.get_results(simulation_id: MteModel.SimulationId, variable.Path.Replace("*", variable.Scope), result),
 				_ => throw new ArgumentOutOfRangeException(),
 			};
 
