@@ -41,6 +41,48 @@ public class RoomStorageTests
         Assert.Equal([RoomType.Kitchen, RoomType.Bathroom], again.Rooms.Select(r => r.Type));
     }
 
+    /// <summary>Holds a detection in room rediscovery until the rediscovery state is reloaded, or a second has passed.</summary>
+    private sealed class HeldRoomRediscovery(IRoomRediscovery inner) : IRoomRediscovery
+    {
+        public ManualResetEventSlim Entered { get; } = new();
+        public ManualResetEventSlim Reloaded { get; } = new();
+        public IReadOnlyDictionary<RoomId, RoomFingerprint> KnownFingerprints => inner.KnownFingerprints;
+
+        public void ResetFromPersistentData(IReadOnlyDictionary<RoomId, PersistentRoomData> data)
+        {
+            Reloaded.Set();
+            inner.ResetFromPersistentData(data);
+        }
+
+        public RoomId[] Rediscover(IReadOnlyList<Eltador.BuildingPerformance.RoomDetection.Shells.RoomShell> shells,
+            IReadOnlyList<Eltador.BuildingPerformance.RoomDetection.Floor> floors, IReadOnlyList<int> floorIndices, dvec3 voxelMin)
+        {
+            Entered.Set();
+            Reloaded.Wait(1000);
+            return inner.Rediscover(shells, floors, floorIndices, voxelMin);
+        }
+    }
+
+    [Fact]
+    public async Task A_change_by_another_writer_during_a_detection_still_requires_a_new_detection()
+    {
+        using var container = Program.BuildContainer();
+        var held = new HeldRoomRediscovery(new RoomRediscovery(container.Resolve<Eltador.ILogger>()));
+        using var scope = container.BeginLifetimeScope(b => b.RegisterInstance<IRoomRediscovery>(held));
+        var driver = scope.Resolve<IBuildingPerformanceDriver>();
+        var world = Worlds.Boxes((new vec3(0, 0, 0), new vec3(5, 3, 4)));
+        var room = Assert.Single((await driver.DetectRoomsAsync(world, new Progress<double>())).Rooms);
+
+        held.Entered.Reset();
+        held.Reloaded.Reset();
+        var detection = driver.DetectRoomsAsync(world, new Progress<double>());
+        Assert.True(held.Entered.Wait(5000));
+        // Another writer renames the room while the detection rediscovers its ids.
+        await container.Resolve<IWorldAnalysisStorage>().UpdateRoomConfigsAsync([new RoomConfigUpdate(room.Id, "Hall", null)]);
+        await detection;
+        Assert.True(driver.RoomDetectionRunRequired);
+    }
+
     [Fact]
     public async Task Buildings_no_longer_detected_become_zombies_and_old_ones_go_over_the_limit()
     {

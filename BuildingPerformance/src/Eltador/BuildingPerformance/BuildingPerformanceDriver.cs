@@ -215,15 +215,15 @@ internal sealed class BuildingPerformanceDriver : IBuildingPerformanceDriver, ID
                             throw new RoomGeometryException("Analysis cannot be completed when there are no rooms.");
                         }
 
-                        // Floor ids are rediscovered from room ids, and building ids from floor
-                        // ids, so these three calls must stay in this order.
-                        RoomId[] roomIds = this._roomRediscovery.Rediscover(detectionResult.Shells, detectionResult.Floors,
-                            detectionResult.FloorIndices, detectionResult.Space.GetGridOriginInVoxels());
-                        FloorId[] floorIds = this._floorRediscovery.Rediscover(detectionResult.FloorIndices, roomIds);
-                        BuildingId[] buildingIds = this._buildingRediscovery.Rediscover(detectionResult.Floors, floorIds);
-
                         using (await this._cacheSemaphore.WaitScopedAsync(cancellationToken).ConfigureAwait(false))
                         {
+                            // Floor ids are rediscovered from room ids, and building ids from floor
+                            // ids, so these three calls must stay in this order.
+                            RoomId[] roomIds = this._roomRediscovery.Rediscover(detectionResult.Shells, detectionResult.Floors,
+                                detectionResult.FloorIndices, detectionResult.Space.GetGridOriginInVoxels());
+                            FloorId[] floorIds = this._floorRediscovery.Rediscover(detectionResult.FloorIndices, roomIds);
+                            BuildingId[] buildingIds = this._buildingRediscovery.Rediscover(detectionResult.Floors, floorIds);
+
                             // Every parallel array here is built from detectionResult.Shells in
                             // the same order as roomIds, so index i names the same room in
                             // RoomIds, RoomTypesAreIgnored, RoomGeometries, RoomFloorAreas and
