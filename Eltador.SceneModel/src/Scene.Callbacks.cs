@@ -765,7 +765,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
     private void OnUpdateCompleted(Task update)
     {
         var updateQueue = GetOrCreateEltadorProxy().UpdateQueue;
-        Task? next = null;
+        (Task? task, Scene? scene) next = default;
         lock (updateQueue)
         {
             // A task cancelled before it reached the head completes out of order. It stays in the
@@ -788,15 +788,15 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                     continue;
                 }
 
-                // Head is not our task, run it.
-                next = head.task;
+                // Head is not our task, run it on the scene that queued it.
+                next = head;
                 break;
             }
         }
 
-        if (next != null)
+        if (next.task != null)
         {
-            StartUpdate(next);
+            next.scene!.StartUpdate(next.task);
         }
     }
 

@@ -163,6 +163,28 @@ public class SceneUpdateTests
     }
 
     [Fact]
+    public async Task AnUpdateQueuedBehindADisposedScenesUpdateRuns()
+    {
+        var renderer = new EltadorInstance(EltadorNativeApi.DefaultInterface);
+        var first = new TestScene(renderer);
+        using var second = new TestScene(renderer);
+        using var started = new ManualResetEventSlim();
+        using var release = new ManualResetEventSlim();
+        first.Items.Add(new ModelItem(first, "held", () => { started.Set(); release.Wait(); return TestScene.Box(1); }));
+        second.Items.Add(new ModelItem(second, "box", () => TestScene.Box(2)));
+        var running = first.RendererFullUpdateAsync();
+        Assert.True(started.Wait(5000));
+        var queued = second.RendererFullUpdateAsync();
+
+        // The first scene is disposed while its update runs; when that update ends, the other scene's goes on.
+        var disposing = first.DisposeAsync();
+        release.Set();
+        await queued.WaitAsync(TimeSpan.FromSeconds(5));
+        await disposing;
+        Assert.Single(renderer.World.ModelInstances);
+    }
+
+    [Fact]
     public async Task QueriesAnswerForTheItemsInTheRenderer()
     {
         using var scene = TestScene.Create();
