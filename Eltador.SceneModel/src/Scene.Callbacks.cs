@@ -339,8 +339,8 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
             // Update captured mouse state
             using (InteractiveSceneItem.MouseStateLock.EnterScope())
             {
-                // Enter, Hover and click events set their flag in MouseState and Leave clears its
-                // own. Other events leave MouseState unchanged. The lock keeps read-modify-write
+                // Enter, Hover and click events set their flag in MouseState and Leave clears Enter
+                // and Hover. Other events leave MouseState unchanged. The lock keeps read-modify-write
                 // updates from different threads from interleaving.
                 switch (change)
                 {
@@ -351,7 +351,7 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
                         item.MouseState |= change;
                         break;
                     case EntityInteractionEventKind.Leave:
-                        item.MouseState &= ~change;
+                        item.MouseState &= ~(EntityInteractionEventKind.Enter | EntityInteractionEventKind.Hover);
                         break;
                 }
             }
