@@ -325,50 +325,30 @@ public partial class mte_csharp {
   }
 
   /// <summary>
-  /// i is an out parameter, so the caller's value never reaches the native call. The native side
-  /// receives i_out, a newly constructed vector, and whatever that vector holds afterwards is
-  /// handed back through i.
+  /// n turned to face against the incident vector i, as judged by the reference normal ref_.
   /// </summary>
-  public static ixrarix.mte.math.Vec2 faceforward(ixrarix.mte.math.Vec2 n, out ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 ref_) {
-    ixrarix.mte.math.Vec2 i_out = new ixrarix.mte.math.Vec2();
-    try {
-      ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.faceforward__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(n), ixrarix.mte.math.Vec2.getCPtr(i_out), ixrarix.mte.math.Vec2.getCPtr(ref_)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      // Runs in finally so i is assigned on every exit, including when the pending native error is
-      // rethrown, as C# requires for an out parameter.
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec2 faceforward(ixrarix.mte.math.Vec2 n, ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 ref_) {
+    ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.faceforward__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(n), ixrarix.mte.math.Vec2.getCPtr(i), ixrarix.mte.math.Vec2.getCPtr(ref_)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
   /// <summary>
-  /// Same out-parameter handling as the Vec2 overload: a fresh Vec3 goes to the native call and
-  /// comes back through i.
+  /// Same as the Vec2 overload, with three components.
   /// </summary>
-  public static ixrarix.mte.math.Vec3 faceforward(ixrarix.mte.math.Vec3 n, out ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 ref_) {
-    ixrarix.mte.math.Vec3 i_out = new ixrarix.mte.math.Vec3();
-    try {
-      ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.faceforward__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(n), ixrarix.mte.math.Vec3.getCPtr(i_out), ixrarix.mte.math.Vec3.getCPtr(ref_)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec3 faceforward(ixrarix.mte.math.Vec3 n, ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 ref_) {
+    ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.faceforward__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(n), ixrarix.mte.math.Vec3.getCPtr(i), ixrarix.mte.math.Vec3.getCPtr(ref_)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
   /// <summary>
-  /// Same out-parameter handling as the Vec2 overload, with four components.
+  /// Same as the Vec2 overload, with four components.
   /// </summary>
-  public static ixrarix.mte.math.Vec4 faceforward(ixrarix.mte.math.Vec4 n, out ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 ref_) {
-    ixrarix.mte.math.Vec4 i_out = new ixrarix.mte.math.Vec4();
-    try {
-      ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.faceforward__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(n), ixrarix.mte.math.Vec4.getCPtr(i_out), ixrarix.mte.math.Vec4.getCPtr(ref_)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec4 faceforward(ixrarix.mte.math.Vec4 n, ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 ref_) {
+    ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.faceforward__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(n), ixrarix.mte.math.Vec4.getCPtr(i), ixrarix.mte.math.Vec4.getCPtr(ref_)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
   /// <summary>
@@ -415,79 +395,46 @@ public partial class mte_csharp {
   }
 
   /// <summary>
-  /// As with faceforward, the incident vector is an out parameter. The native call sees only a
-  /// freshly built i_out, and its final contents are returned through i.
+  /// The incident vector i reflected about the normal n.
   /// </summary>
-  public static ixrarix.mte.math.Vec2 reflect(out ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 n) {
-    ixrarix.mte.math.Vec2 i_out = new ixrarix.mte.math.Vec2();
-    try {
-      ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.reflect__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(i_out), ixrarix.mte.math.Vec2.getCPtr(n)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      // Assigned in finally so the out parameter is set even when the call throws.
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec2 reflect(ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 n) {
+    ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.reflect__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(i), ixrarix.mte.math.Vec2.getCPtr(n)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
-  public static ixrarix.mte.math.Vec3 reflect(out ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 n) {
-    ixrarix.mte.math.Vec3 i_out = new ixrarix.mte.math.Vec3();
-    try {
-      ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.reflect__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(i_out), ixrarix.mte.math.Vec3.getCPtr(n)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec3 reflect(ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 n) {
+    ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.reflect__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(i), ixrarix.mte.math.Vec3.getCPtr(n)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
-  public static ixrarix.mte.math.Vec4 reflect(out ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 n) {
-    ixrarix.mte.math.Vec4 i_out = new ixrarix.mte.math.Vec4();
-    try {
-      ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.reflect__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(i_out), ixrarix.mte.math.Vec4.getCPtr(n)), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec4 reflect(ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 n) {
+    ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.reflect__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(i), ixrarix.mte.math.Vec4.getCPtr(n)), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
   /// <summary>
-  /// eta is the ratio of refractive indices and is passed by value. The incident vector follows the
-  /// same out-parameter rule as reflect.
+  /// eta is the ratio of refractive indices and is passed by value. The incident vector i is
+  /// refracted through the surface with normal n.
   /// </summary>
-  public static ixrarix.mte.math.Vec2 refract(out ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 n, double eta) {
-    ixrarix.mte.math.Vec2 i_out = new ixrarix.mte.math.Vec2();
-    try {
-      ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.refract__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(i_out), ixrarix.mte.math.Vec2.getCPtr(n), eta), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      // Assigned in finally so the out parameter is set on every exit path.
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec2 refract(ixrarix.mte.math.Vec2 i, ixrarix.mte.math.Vec2 n, double eta) {
+    ixrarix.mte.math.Vec2 ret = new ixrarix.mte.math.Vec2(mte_csharpPINVOKE.refract__SWIG_0(ixrarix.mte.math.Vec2.getCPtr(i), ixrarix.mte.math.Vec2.getCPtr(n), eta), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
-  public static ixrarix.mte.math.Vec3 refract(out ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 n, double eta) {
-    ixrarix.mte.math.Vec3 i_out = new ixrarix.mte.math.Vec3();
-    try {
-      ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.refract__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(i_out), ixrarix.mte.math.Vec3.getCPtr(n), eta), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec3 refract(ixrarix.mte.math.Vec3 i, ixrarix.mte.math.Vec3 n, double eta) {
+    ixrarix.mte.math.Vec3 ret = new ixrarix.mte.math.Vec3(mte_csharpPINVOKE.refract__SWIG_1(ixrarix.mte.math.Vec3.getCPtr(i), ixrarix.mte.math.Vec3.getCPtr(n), eta), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
-  public static ixrarix.mte.math.Vec4 refract(out ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 n, double eta) {
-    ixrarix.mte.math.Vec4 i_out = new ixrarix.mte.math.Vec4();
-    try {
-      ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.refract__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(i_out), ixrarix.mte.math.Vec4.getCPtr(n), eta), true);
-      if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    } finally {
-      i = i_out;
-    }
+  public static ixrarix.mte.math.Vec4 refract(ixrarix.mte.math.Vec4 i, ixrarix.mte.math.Vec4 n, double eta) {
+    ixrarix.mte.math.Vec4 ret = new ixrarix.mte.math.Vec4(mte_csharpPINVOKE.refract__SWIG_2(ixrarix.mte.math.Vec4.getCPtr(i), ixrarix.mte.math.Vec4.getCPtr(n), eta), true);
+    if (mte_csharpPINVOKE.SWIGPendingException.Pending) throw mte_csharpPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
   }
 
   /// <summary>
