@@ -43,13 +43,14 @@ public partial class Scene : INotifyPropertyChanged, IAsyncDisposable, IDisposab
         {
             // Check if the relevant model has already been released as placeholder,
             // then it will be updated the next time an update loop occurs.
-            var itemModelKey = LiveModelKey(editState.Item);
-            // Edit mode is entered only while the item's live model is a PlaceholderModel. In any
-            // other case _placeholderEditRendererState stays null, so a later update loop retries.
-            if (_modelTypes[itemModelKey] != typeof(PlaceholderModel))
+            // Edit mode is entered only while the item is live (a hidden item is not) and its model
+            // is a PlaceholderModel. In any other case _placeholderEditRendererState stays null, so
+            // a later update loop retries.
+            if (!_modelInstances.TryGetValue(editState.Item, out var liveInstance) || _modelTypes[liveInstance.ModelKey] != typeof(PlaceholderModel))
             {
                 return;
             }
+            var itemModelKey = liveInstance.ModelKey;
 
             GetLogger(LogArea.Interaction)?.Invoke("Entering placeholder edit mode", [editState.Item]);
             Verify(api.EnterPlaceholderEditMode(_modelRendererIds[itemModelKey], instanceId, gizmo));

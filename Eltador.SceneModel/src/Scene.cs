@@ -446,7 +446,7 @@ namespace Eltador.SceneModel
                     refreshedKeys.Add(key);
                     // Ensure highlights are updated. More reliable than updating when the changes are cleared in response to the event below.
                     if (this.PlaceholderEditState is { Item: { RendererInstanceID: not null } modifiedItem } editState
-                        && object.Equals(LiveModelKey(modifiedItem), key))
+                        && _modelInstances.TryGetValue(modifiedItem, out var liveInstance) && object.Equals(liveInstance.ModelKey, key))
                     {
                         // Byte-identical reassignment of the same value will be ignored by the INPC system. Construct a new one.
                         this.PlaceholderEditState = default;

@@ -142,6 +142,17 @@ public class SceneInteractionTests
         scene.PlaceholderEditState = null;
         await scene.RendererDeltaUpdateAsync();
         Assert.Null(placeholders.EditMode);
+
+        // Hiding the placeholder being edited leaves edit mode, and updates go on until it is shown again.
+        scene.PlaceholderEditState = new PlaceholderEditState(PlaceholderEditKind.Translate, marker);
+        await scene.RendererDeltaUpdateAsync();
+        marker.SetVisible(false);
+        await scene.RendererDeltaUpdateAsync();
+        Assert.Null(placeholders.EditMode);
+        scene.ForceModelRefresh(["marker"]);
+        marker.SetVisible(true);
+        await scene.RendererDeltaUpdateAsync();
+        Assert.Equal(PlaceholderEditKind.Translate, placeholders.EditMode?.Kind);
     }
 
     [Fact]

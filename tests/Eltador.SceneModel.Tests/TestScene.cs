@@ -75,6 +75,11 @@ internal class ModelItem(Scene scene, object key, Func<Model> model) : RenderMod
 
 internal sealed class PlaceholderItem(Scene scene, object key) : PlaceholderInstancesSceneItem(scene)
 {
+    private bool _isVisible = true;
+
+    public override bool IsVisible => _isVisible;
+    public void SetVisible(bool value) { _isVisible = value; OnPropertyChanged(nameof(IsVisible)); }
+
     public override string Name => $"{key}";
     protected override object ModelKey => key;
     protected override Task<Model> GenerateModelAsync(object? modelKey, CancellationToken cancellationToken = default) => Task.FromResult<Model>(TestScene.Marker());
